@@ -1,0 +1,38 @@
+using MvvmCross;
+using MvvmCross.Platforms.Android;
+using System;
+using GarlaVik.Shared.Core.Services.BarcodeScanner;
+using ZXing.Mobile;
+
+namespace GarlaVik.Shared.Droid.Services.BarcodeScanner
+{
+    internal sealed class BarcodeScannerService : BarcodeScannerServiceBase
+    {
+        #region Constructors
+        public BarcodeScannerService() : base() { }
+
+        #endregion Constructors
+
+        #region Mobile Barcode Scanner
+
+        protected override bool InitializeMobileBarcodeScanner()
+        {
+            bool bResult = false;
+
+            try
+            {
+                IMvxAndroidCurrentTopActivity p = Mvx.IoCProvider.Resolve<IMvxAndroidCurrentTopActivity>();
+
+                MobileBarcodeScanner.Initialize(p.Activity.Application);
+                bResult = true;
+            }
+            catch (Exception e)
+            {
+            }
+
+            return bResult;
+        }
+
+        #endregion Mobile Barcode Scanner
+    }
+}

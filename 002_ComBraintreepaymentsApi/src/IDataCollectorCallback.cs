@@ -1,0 +1,12 @@
+using Android.Runtime;
+using Java.Interop;
+using System;
+
+namespace Com.Braintreepayments.Api
+{
+	[Register ("com/braintreepayments/api/DataCollectorCallback", "", "Com.Braintreepayments.Api.IDataCollectorCallbackInvoker")]
+	public interface IDataCollectorCallback : IJavaObject, IDisposable, IJavaPeerable {
+		[Register ("onResult", "(Ljava/lang/String;Ljava/lang/Exception;)V", "GetOnResult_Ljava_lang_String_Ljava_lang_Exception_Handler:Com.Braintreepayments.Api.IDataCollectorCallbackInvoker, Pelbenex.Payments.Mobile.Binding.Braintree.Droid")]
+		void OnResult (string p0, Java.Lang.Exception p1);
+	}
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GarlaVik.Shared.Core.Extensions
+{
+    public static class IEnumerableExtensions
+    {
+        public static string ToFormattedString<T>(this IEnumerable<T> enumerable, string deliminter = ",", string defaultValue = null)
+        {
+            string formattedString = defaultValue;
+            if (enumerable != null)
+            {
+                formattedString = string.Join(deliminter, enumerable);
+            }
+            return formattedString;
+        }
+
+        public static IEnumerable<T> OrEmptyIfNull<T>(this IEnumerable<T> source)
+        {
+            return source ?? Enumerable.Empty<T>();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Common;
+
+namespace GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.ATHSavePaymentResponse;
+
+public class ATHSavePaymentResponseResponse : Response
+{
+}

@@ -1,0 +1,10 @@
+namespace GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Common
+{
+    public abstract class BaseJsonObject
+    {
+        public BaseJsonObject()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Common
+{
+    public class Service : BaseService
+    {
+        public Service(String sMethodUrlSegment, Request? oRequest)
+            : base("", sMethodUrlSegment, oRequest)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Types {
+    public enum eTransactionStatusType {
+
+        TransactionNotFound = 0,
+        InProgress = 1,
+        FuelTransactionComplete = 2,
+        InsideStoreTransactionComplete = 3,
+    }
+}

@@ -1,0 +1,5 @@
+namespace GarlaVik.Shared.Core.Protocol.MPay.V2.WebServices.Models;
+
+public class InsideStoreTransactionDetail : TransactionDetail
+{
+}

@@ -1,0 +1,11 @@
+namespace GarlaVik.Shared.Core.Protocol.MPay.V2.WebServices.Types
+{
+	public interface IGetCreditCardValidationStateResponse
+	{
+		long UserID { get; set; }
+
+		string Email { get; set; }
+
+		eCreditCardValidationStateType CreditCardValidationState { get; set; }
+	}
+}

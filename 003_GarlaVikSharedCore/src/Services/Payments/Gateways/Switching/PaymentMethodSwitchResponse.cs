@@ -1,0 +1,6 @@
+namespace GarlaVik.Shared.Core.Services.Payments.Gateways.Switching
+{
+    public abstract class PaymentMethodSwitchResponse : IPaymentMethodSwitchResponse
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using System.Threading.Tasks;
+using System.ComponentModel;
+
+namespace GarlaVik.Shared.Core.Services.PermissionManager
+{
+    public enum PermissionLocationAccuracyStatus
+    {
+        [Description("Unknown")]
+        Unknown,
+
+        [Description("Approximate")]
+        Approximate,
+
+        [Description("Precise")]
+        Precise
+    };
+
+    /// <summary>
+    /// Interface <c>IPermissionManagerService</c>
+    /// </summary>
+    public interface IPermissionManagerService
+    {
+        /// <summary>
+        /// Method <c>CheckPermissionLocationAccuracy</c>
+        /// </summary>
+        /// <returns></returns>
+        Task<PermissionLocationAccuracyStatus> CheckPermissionLocationAccuracy();
+    }
+}

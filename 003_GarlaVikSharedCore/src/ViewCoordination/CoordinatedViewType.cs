@@ -1,0 +1,10 @@
+namespace GarlaVik.Shared.Core.ViewCoordination
+{
+    public enum CoordinatedViewType
+    {
+        Content,
+        Activity,
+        Success,
+        Failure
+    }
+}

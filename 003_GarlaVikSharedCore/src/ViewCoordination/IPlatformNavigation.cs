@@ -1,0 +1,7 @@
+namespace GarlaVik.Shared.Core.ViewCoordination
+{
+    public interface IPlatformNavigation
+    {
+        bool EnableBackwardkNavigation (bool bEnabled);
+    }
+}
