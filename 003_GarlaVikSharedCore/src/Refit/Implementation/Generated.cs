@@ -31,6 +31,7 @@ namespace Refit.Implementation {
         [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(global::Refit.Implementation.Generated))]
         public static void Initialize()
         {
+            global::Refit.RestService.RegisterGeneratedFactory<global::GarlaVik.Shared.Core.Protocol.MPay.V2.Services.MPay.Api.IMPayApi>((client, requestBuilder) => new GarlaVikSharedCoreProtocolMPayV2ServicesMPayApiIMPayApi(client, requestBuilder));
         }
 
         [ExcludeFromCodeCoverage]

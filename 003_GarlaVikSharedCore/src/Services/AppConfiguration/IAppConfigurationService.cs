@@ -7,6 +7,14 @@ namespace GarlaVik.Shared.Core.Services.AppConfiguration
 	public enum BuildVariant
 	{
 		/// <summary>
+		/// No build variant known.
+		/// </summary>
+		None,
+		/// <summary>
+		/// Debug (developer) build.
+		/// </summary>
+		Debug,
+		/// <summary>
 		/// Development build.
 		/// </summary>
 		Dev,

@@ -13,7 +13,6 @@ using GarlaVik.Shared.Core.Extensions;
 using GarlaVik.Shared.Core.Extensions.AthMovil;
 using GarlaVik.Shared.Core.Interop;
 using GarlaVik.Shared.Core.Models.AthMovil;
-using GarlaVik.Shared.Core.Models.Settings;
 using GarlaVik.Shared.Core.Services.AthMovil;
 using GarlaVik.Shared.Core.Services.Settings;
 using GarlaVik.Shared.Core.Tasks;

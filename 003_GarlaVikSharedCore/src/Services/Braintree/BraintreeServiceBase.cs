@@ -61,7 +61,7 @@ namespace GarlaVik.Shared.Core.Services.Braintree
             object platformView,
             string clientToken, 
             BraintreeAbstractPaymentMethodType braintreeAbstractPaymentMethodType, 
-            BraintreeInitializationType braintreeInitializationType)
+            BraintreeInitializationType braintreeInitializationType = BraintreeInitializationType.Normal)
         {
             PlatformView = platformView;
             await Reset();

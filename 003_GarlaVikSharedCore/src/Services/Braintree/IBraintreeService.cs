@@ -14,7 +14,7 @@ namespace GarlaVik.Shared.Core.Services.Braintree
         /// <returns></returns>
         Task Reset();
 
-        Task<bool> Initialize(object platformView, string clientToken, BraintreeAbstractPaymentMethodType braintreeAbstractPaymentMethodType, BraintreeInitializationType braintreeInitializationType);
+        Task<bool> Initialize(object platformView, string clientToken, BraintreeAbstractPaymentMethodType braintreeAbstractPaymentMethodType, BraintreeInitializationType braintreeInitializationType = BraintreeInitializationType.Normal);
 
         /// <summary>
         /// Method <c>GetNonce</c>

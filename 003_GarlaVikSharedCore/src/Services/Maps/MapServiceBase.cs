@@ -102,7 +102,7 @@ namespace GarlaVik.Shared.Core.Services.Maps
 
         protected virtual async Task<bool> XamarinEssentialsShowLocation(MapCoordinate coordinate)
         {
-            Location location = new Location(coordinate.Latitude, coordinate.Longitude);
+            Microsoft.Maui.Devices.Sensors.Location location = new Microsoft.Maui.Devices.Sensors.Location(coordinate.Latitude, coordinate.Longitude);
             MapLaunchOptions options = new MapLaunchOptions()
             {
                 Name = coordinate.Label,
@@ -114,7 +114,7 @@ namespace GarlaVik.Shared.Core.Services.Maps
 
         protected virtual async Task<bool> XamarinEssentialsShowNavigation(MapCoordinate coordinate)
         {
-            Location location = new Location(coordinate.Latitude, coordinate.Longitude);
+            Microsoft.Maui.Devices.Sensors.Location location = new Microsoft.Maui.Devices.Sensors.Location(coordinate.Latitude, coordinate.Longitude);
             MapLaunchOptions options = new MapLaunchOptions()
             {
                 Name = coordinate.Label,

@@ -1,4 +1,3 @@
-using GarlaVik.Shared.Core.Models.Settings;
 using GarlaVik.Shared.Core.Services.Settings;
 
 namespace GarlaVik.Shared.Core.Services.Oidc.Configuration

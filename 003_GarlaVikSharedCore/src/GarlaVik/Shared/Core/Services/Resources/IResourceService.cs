@@ -1,4 +1,4 @@
-namespace GarlaVik.Shared.Core.GarlaVik.Shared.Core.Services.Resources
+namespace GarlaVik.Shared.Core.Services.Resources
 {
     public interface IResourceService
     {

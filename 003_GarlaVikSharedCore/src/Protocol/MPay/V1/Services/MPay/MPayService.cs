@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using GarlaVik.Shared.Core.DataStore;
 using GarlaVik.Shared.Core.Interop;
 using GarlaVik.Shared.Core.Models;
 using GarlaVik.Shared.Core.Protocol.MPay.V1.Extensions;

@@ -1,4 +1,3 @@
-using GarlaVik.Shared.Core.Instrumentation;
 using GarlaVik.Shared.Core.Protocol.MPay.V2.WebServices.Common;
 using GarlaVik.Shared.Core.Protocol.MPay.V2.WebServices.Types;
 

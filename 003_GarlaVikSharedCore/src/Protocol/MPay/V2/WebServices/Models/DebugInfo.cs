@@ -6,7 +6,6 @@ using System;
 using System.Reflection.Emit;
 using GarlaVik.Shared.Core.Protocol.MPay.V2.WebServices.Common;
 using Newtonsoft.Json;
-using GarlaVik.Shared.Core.Instrumentation;
 using GarlaVik.Shared.Core.Services.Environment;
 
 

@@ -19,7 +19,6 @@ using GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.RegisterPaymentType;
 using GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Types;
 using GarlaVik.Shared.Core.Services.AthMovil;
 using GarlaVik.Shared.Core.Services.Braintree;
-using GarlaVik.Shared.Core.Services.Device;
 using GarlaVik.Shared.Core.Services.Location;
 using GarlaVik.Shared.Core.Services.Settings;
 using GarlaVik.Shared.Core.Services.UserDialogs;
@@ -167,7 +166,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels
 			return installed;
 		}
 
-		protected async Task StartLocationServices(TimeSpan? interval)
+		protected async Task StartLocationServices(TimeSpan? interval = null)
 		{
 			await LocationService.Start(interval);
 		}

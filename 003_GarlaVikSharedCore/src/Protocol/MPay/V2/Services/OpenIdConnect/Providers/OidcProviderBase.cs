@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using GarlaVik.Shared.Core.Interop;
-using GarlaVik.Shared.Core.Interop.Extensions;
 using GarlaVik.Shared.Core.Models.Oidc;
 using GarlaVik.Shared.Core.Protocol.MPay.V2.Services.OpenIdConnect.Providers.Logging;
 using GarlaVik.Shared.Core.Services.Oidc.Tokens;

@@ -381,7 +381,7 @@ public class HomeViewModel : TotalViewModelBase<HomeViewCoordinatorType>
         bool success = false;
 
         if (await UserDialogsService.ConfirmAsync("Are you sure you want to Log Out?", "Log Out", "Log Out")) {
-            await ForceLogout<HomeViewModel>(BraintreeService, logLogout: false);
+            await ForceLogout<HomeViewModel>(BraintreeService);
             await SetContentView();
             success = true;
         }

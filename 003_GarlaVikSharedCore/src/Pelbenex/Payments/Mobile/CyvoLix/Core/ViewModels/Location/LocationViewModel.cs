@@ -9,16 +9,12 @@ using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Common;
 using GarlaVik.Shared.Core.Extensions;
 using GarlaVik.Shared.Core.Protocol.MPay.V1.Services.MPay;
 using GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Models;
-using GarlaVik.Shared.Core.Resources;
 using GarlaVik.Shared.Core.Services.BarcodeScanner;
 using GarlaVik.Shared.Core.Services.UserDialogs;
 using GarlaVik.Shared.Core.ViewCoordination;
 
 namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Location
 {
-    using Util;
-    using GarlaVik.Shared.Core.WebServices;
-
     public class LocationViewModel : TotalViewModelBase<NoCoordinatedViewType>
     {
         private readonly IBarcodeScannerService _barcodeScannerService;

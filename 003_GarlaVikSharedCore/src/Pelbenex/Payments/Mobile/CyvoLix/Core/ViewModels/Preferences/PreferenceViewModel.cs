@@ -1,7 +1,4 @@
-using MvvmCross.Base;
 using MvvmCross.Commands;
-using MvvmCross.Exceptions;
-using MvvmCross.Logging;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 
@@ -18,7 +15,6 @@ using GarlaVik.Shared.Core.ViewModels;
 
 namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Preferences
 {
-    using GarlaVik.Shared.Core.WebServices;
     /// <summary>
     /// Placeholder view model for preferences.
     /// </summary>

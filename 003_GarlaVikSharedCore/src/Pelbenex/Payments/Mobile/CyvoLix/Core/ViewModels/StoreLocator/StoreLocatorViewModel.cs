@@ -9,10 +9,8 @@ using Pelbenex.Payments.Mobile.CyvoLix.Core.Resources;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Common;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.LocationAnalysis;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Wallet;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Base;
 
 using GarlaVik.Shared.Core.Extensions;
-using GarlaVik.Shared.Core.Factories.Location;
 using GarlaVik.Shared.Core.Interop;
 using GarlaVik.Shared.Core.Protocol.MPay.V1.Services.MPay;
 using GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.FindStores;
@@ -24,8 +22,6 @@ using GarlaVik.Shared.Core.ViewCoordination;
 
 namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.StoreLocator
 {
-    using Util;
-
     /// <summary>
     /// View model used to display the store locator.
     /// </summary>

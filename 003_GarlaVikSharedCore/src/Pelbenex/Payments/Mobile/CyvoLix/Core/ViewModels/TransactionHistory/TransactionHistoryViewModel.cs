@@ -6,23 +6,11 @@ using System.Threading.Tasks;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Extensions;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Factories.Camera;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Factories.Data;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.Resources;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Analysis;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Common;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.DataPrivacy;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Help;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Rewards;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.SingleSignOn;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.StateData;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Upgrade;
-using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Voice;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.Services.Wallet;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Home;
 
-using GarlaVik.Shared.Core.Constants;
 using GarlaVik.Shared.Core.Extensions;
 using GarlaVik.Shared.Core.Protocol.MPay.V1.Services.MPay;
 using GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Models;
@@ -32,14 +20,6 @@ using GarlaVik.Shared.Core.ViewCoordination;
 
 namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.TransactionHistory
 {
-    using Generated;
-    using Services.DataPrivacyPolicy;
-    using Services.Help;
-    using Services.Rewards;
-    using Services.StateData;
-    using Services.Upgrade;
-    using GarlaVik.Shared.Core.Constants;
-
     /// <summary>
     /// Shows the transaction history.
     /// </summary>

@@ -77,7 +77,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Verification
 
 			if (StateService?.StoreLocation?.Latitude != null && StateService?.StoreLocation?.Longitude != null)
 			{
-				StoreLocation = new Tuple<float, float>(StateService.StoreLocation.Latitude.Value, StateService.StoreLocation.Longitude.Value);
+				StoreLocation = new Tuple<float, float>(StateService.StoreLocation.Latitude, StateService.StoreLocation.Longitude);
 			}
 		}
 

@@ -1,0 +1,10 @@
+namespace GarlaVik.Shared.Core.Models
+{
+    /// <summary>
+    /// The options offered for an account.
+    /// </summary>
+    public enum AccountOptionType
+    {
+        None
+    }
+}
