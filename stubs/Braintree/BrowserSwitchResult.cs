@@ -1,4 +1,4 @@
-// Stand-in for the Braintree Android SDK (billing service, not rebuilt): BrowserSwitchResult (used as a type only).
+// Stand-in for the Braintree Android SDK (billing service, not rebuilt): BrowserSwitchResult, how a browser switch ended.
 
 using Android.Runtime;
 
@@ -7,5 +7,17 @@ namespace Com.Braintreepayments.Api
     [Register("com/braintreepayments/api/BrowserSwitchResult", DoNotGenerateAcw = true)]
     public class BrowserSwitchResult : Java.Lang.Object
     {
+        internal BrowserSwitchResult(int status, string? deepLinkUrl)
+        {
+            Status = status;
+            DeepLinkUrl = deepLinkUrl;
+        }
+
+        /// <summary>
+        /// <see cref="IBrowserSwitchStatus.Success"/> (back through the return URL) or <see cref="IBrowserSwitchStatus.Canceled"/>.
+        /// </summary>
+        internal int Status { get; }
+
+        internal string? DeepLinkUrl { get; }
     }
 }

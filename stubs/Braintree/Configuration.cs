@@ -1,4 +1,4 @@
-// Stand-in for the Braintree Android SDK (billing service, not rebuilt): Configuration (used as a type only).
+// Stand-in for the Braintree Android SDK (billing service, not rebuilt): Configuration, the merchant's gateway configuration.
 
 using Android.Runtime;
 
@@ -7,5 +7,9 @@ namespace Com.Braintreepayments.Api
     [Register("com/braintreepayments/api/Configuration", DoNotGenerateAcw = true)]
     public class Configuration : Java.Lang.Object
     {
+        /// <summary>
+        /// Venmo is not offered to the merchants of this stand-in.
+        /// </summary>
+        public bool IsVenmoEnabled => false;
     }
 }

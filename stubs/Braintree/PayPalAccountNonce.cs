@@ -1,4 +1,5 @@
-// Stand-in for the Braintree Android SDK (billing service, not rebuilt): PayPalAccountNonce.
+// Stand-in for the Braintree Android SDK (billing service, not rebuilt): PayPalAccountNonce. PayPal shares no payer
+// details in this stand-in, so the names and the email stay empty.
 
 using System;
 using Android.Runtime;
@@ -11,5 +12,15 @@ namespace Com.Braintreepayments.Api
         protected PayPalAccountNonce(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
+
+        internal PayPalAccountNonce(string nonce) : base(nonce)
+        {
+        }
+
+        public string? Email { get; }
+
+        public string? FirstName { get; }
+
+        public string? LastName { get; }
     }
 }

@@ -11,5 +11,10 @@ namespace Com.Braintreepayments.Api
         protected PayPalRequest(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
+
+        /// <summary>
+        /// The locale of PayPal's approval page.
+        /// </summary>
+        public string? LocaleCode { get; set; }
     }
 }

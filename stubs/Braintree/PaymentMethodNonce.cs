@@ -11,5 +11,15 @@ namespace Com.Braintreepayments.Api
         protected PaymentMethodNonce(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
+
+        protected PaymentMethodNonce(string nonce)
+        {
+            String = nonce;
+        }
+
+        /// <summary>
+        /// The nonce that the merchant's server charges or vaults.
+        /// </summary>
+        public string? String { get; }
     }
 }

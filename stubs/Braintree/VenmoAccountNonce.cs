@@ -1,4 +1,5 @@
-// Stand-in for the Braintree Android SDK (billing service, not rebuilt): VenmoAccountNonce.
+// Stand-in for the Braintree Android SDK (billing service, not rebuilt): VenmoAccountNonce (Venmo is not available
+// in this stand-in, so none is ever made).
 
 using System;
 using Android.Runtime;
@@ -11,5 +12,13 @@ namespace Com.Braintreepayments.Api
         protected VenmoAccountNonce(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
+
+        public string? Email { get; }
+
+        public string? FirstName { get; }
+
+        public string? LastName { get; }
+
+        public string? Username { get; }
     }
 }

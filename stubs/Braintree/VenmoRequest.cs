@@ -1,4 +1,5 @@
-// Stand-in for the Braintree Android SDK (billing service, not rebuilt): VenmoRequest (used as a type only).
+// Stand-in for the Braintree Android SDK (billing service, not rebuilt): VenmoRequest (Venmo is not available in this
+// stand-in, so the request is never sent).
 
 using Android.Runtime;
 
@@ -7,5 +8,11 @@ namespace Com.Braintreepayments.Api
     [Register("com/braintreepayments/api/VenmoRequest", DoNotGenerateAcw = true)]
     public class VenmoRequest : Java.Lang.Object
     {
+        /// <param name="paymentMethodUsage">An <see cref="IVenmoPaymentMethodUsage"/> value.</param>
+        public VenmoRequest(int paymentMethodUsage)
+        {
+        }
+
+        public bool ShouldVault { get; set; }
     }
 }

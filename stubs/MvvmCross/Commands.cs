@@ -10,6 +10,7 @@ namespace MvvmCross.Commands
 {
     public interface IMvxCommand : ICommand
     {
+        void Execute();
     }
 
     public interface IMvxCommand<T> : IMvxCommand
@@ -43,6 +44,11 @@ namespace MvvmCross.Commands
         public async void Execute(object? parameter)
         {
             await ExecuteAsync(parameter);
+        }
+
+        public void Execute()
+        {
+            Execute(null);
         }
 
         public async Task ExecuteAsync(object? parameter = null)

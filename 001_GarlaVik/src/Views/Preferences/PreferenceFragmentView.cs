@@ -9,7 +9,7 @@ namespace Views.Preferences
 {
     [MvxFragmentPresentation(
         typeof(PreferenceViewModel),
-        Resource.Id.main_fragment_content,
+        ResourceConstant.Id.main_fragment_content,
         addToBackStack: false
     )]
     [Android.Runtime.Register("PreferenceFragmentView")]

@@ -15,6 +15,10 @@ namespace GarlaVik.Shared.Core.Services.Braintree
 		/// Normal means we are on a page pushing to authentication with POS, like a
 		/// computed state from a quote.
 		/// </summary>
-		Normal
+		Normal,
+		/// <summary>
+		/// The initialization a mobile payment's context builder asks for: the Normal one.
+		/// </summary>
+		OnMobilePaymentContextBuilder = Normal
 	}
 }

@@ -12,7 +12,12 @@ namespace GarlaVik.Shared.Core.Services.PermissionManager
         Approximate,
 
         [Description("Precise")]
-        Precise
+        Precise,
+
+        // The names the Android platform service uses for the same states.
+        NotAuthorized = Unknown,
+        ApproximateAuthorized = Approximate,
+        AccurateAuthorized = Precise
     };
 
     /// <summary>

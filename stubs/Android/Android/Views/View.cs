@@ -1,4 +1,4 @@
-// Stand-in for .NET for Android (Mono.Android): android.view.View (used as a type only).
+// Stand-in for .NET for Android (Mono.Android): android.view.View, shown or hidden through Visibility.
 
 using Android.Runtime;
 
@@ -7,5 +7,6 @@ namespace Android.Views
     [Register("android/view/View", DoNotGenerateAcw = true)]
     public class View : Java.Lang.Object
     {
+        public ViewStates Visibility { get; set; }
     }
 }

@@ -1,13 +1,12 @@
 using MvvmCross.Binding.BindingContext;
 using GarlaVik.Shared.Core.ViewCoordination;
-using GarlaVik.Shared.Core.ViewCoordination.Enum;
 using GarlaVik.Shared.Core.ViewModels;
 using GarlaVik.Shared.Droid.ViewCoordination;
 
 namespace GarlaVik.Shared.Droid.Views
 {
 	public class ViewBase<TViewModel, TViewCoordinator> : ViewBase<TViewModel>
-		where TViewModel : class, MvvmCross.ViewModels.IMvxViewModel
+		where TViewModel : class, global::MvvmCross.ViewModels.IMvxViewModel
 		where TViewCoordinator : System.Enum
 	{
         #region Properties

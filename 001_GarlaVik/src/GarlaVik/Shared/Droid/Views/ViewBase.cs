@@ -16,7 +16,6 @@ using Android.Content.PM;
 using System;
 using Android.Views;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using GarlaVik.Shared.Core.ViewCoordination.Enum;
 
 namespace GarlaVik.Shared.Droid.Views
 {

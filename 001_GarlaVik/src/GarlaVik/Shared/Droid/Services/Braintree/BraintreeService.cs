@@ -4,7 +4,6 @@ using GarlaVik.Shared.Droid.Braintree.Services.Braintree.Plugins.PaymentMethods;
 using System;
 using Com.Braintreepayments.Api;
 using AndroidX.AppCompat.App;
-using GarlaVik.Shared.Core.Services.Braintree.Plugins.PayPal;
 using System.Threading.Tasks;
 using GarlaVik.Shared.Core.Models;
 

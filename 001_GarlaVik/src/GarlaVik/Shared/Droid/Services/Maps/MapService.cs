@@ -1,6 +1,5 @@
 using System;
 using Android.Content;
-using GarlaVik.Shared.Core.Models.Locations;
 using Android.Net;
 using GarlaVik.Shared.Core.Services.Maps;
 

@@ -1,7 +1,7 @@
 using Android.Content;
 using System.Text;
 using GarlaVik.Shared.Core.Services;
-using GarlaVik.Shared.Core.GarlaVik.Shared.Core.Services.Resources;
+using GarlaVik.Shared.Core.Services.Resources;
 
 namespace GarlaVik.Shared.Droid.Services.Resources
 {

@@ -10,7 +10,6 @@ using MvvmCross.Binding.BindingContext;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Activation;
 
 using GarlaVik.Shared.Core.ViewCoordination;
-using GarlaVik.Shared.Core.Models.Coordination;
 using GarlaVik.Shared.Droid.ViewCoordination;
 using GarlaVik.Shared.Droid.MvvmCross.MvxAugmentation;
 

@@ -11,7 +11,6 @@ using MvvmCross.Binding.BindingContext;
 
 using Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Cancellation;
 
-using GarlaVik.Shared.Core.Models.Coordination;
 using GarlaVik.Shared.Core.ViewCoordination;
 using GarlaVik.Shared.Droid.Models.Switching;
 using GarlaVik.Shared.Droid.MvvmCross.MvxAugmentation;

@@ -12,7 +12,6 @@ using Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Home;
 
 using GarlaVik.Shared.Core.ViewCoordination;
 using GarlaVik.Shared.Droid.ViewCoordination;
-using GarlaVik.Shared.Core.Models.Coordination;
 using GarlaVik.Shared.Droid.MvvmCross.MvxAugmentation;
 
 using Microsoft.Maui.ApplicationModel;

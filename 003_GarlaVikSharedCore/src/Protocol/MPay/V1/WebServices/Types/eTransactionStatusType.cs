@@ -5,5 +5,6 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Types {
         InProgress = 1,
         FuelTransactionComplete = 2,
         InsideStoreTransactionComplete = 3,
+        InsideStorePurchase = InsideStoreTransactionComplete,
     }
 }

@@ -1,0 +1,14 @@
+// Stand-in for .NET for Android (Mono.Android): android.Manifest, the permission names the app checks.
+
+namespace Android
+{
+    public static class Manifest
+    {
+        public static class Permission
+        {
+            public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
+
+            public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+        }
+    }
+}

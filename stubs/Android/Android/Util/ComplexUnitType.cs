@@ -1,0 +1,9 @@
+// Stand-in for .NET for Android (Mono.Android): the units of a dimension.
+
+namespace Android.Util
+{
+    public enum ComplexUnitType
+    {
+        Sp = 2
+    }
+}
