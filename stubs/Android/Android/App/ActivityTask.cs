@@ -62,6 +62,11 @@ namespace Android.App
         /// </summary>
         public static IMenu? OptionsMenu => Top?.OptionsMenu;
 
+        /// <summary>
+        /// The app's UI lock: held while the task changes and while the main looper runs a message.
+        /// </summary>
+        internal static object UiLock => _backStack;
+
         #endregion
 
         #region Methods

@@ -1,8 +1,10 @@
-// Stand-in for .NET for Android (Mono.Android): android.content.pm.PackageManager of a device where only the
-// app is installed. The app's package is its assembly: its version is the assembly's, its label the product
-// name; its activities are the Activity classes of the Application's assembly, with their [IntentFilter]s.
+// Stand-in for .NET for Android (Mono.Android): android.content.pm.PackageManager of a device where the app
+// and the packages that the device host installs are installed. The app's package is its assembly: its version
+// is the assembly's, its label the product name; its activities are the Activity classes of the Application's
+// assembly, with their [IntentFilter]s.
 
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Android.App;
@@ -28,16 +30,25 @@ namespace Android.Content.PM
 
         #endregion
 
+        #region Properties
+
+        /// <summary>
+        /// The packages of the other apps installed on the device (the device host installs them).
+        /// </summary>
+        public static ISet<string> InstalledPackages { get; } = new HashSet<string>();
+
+        #endregion
+
         #region Methods
 
         /// <summary>
-        /// The app's package information; null for any other package, none being installed.
+        /// The information of the app's package or of another installed package; null for a package not installed.
         /// </summary>
         public PackageInfo? GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
             if (packageName != _app.GetName().Name)
             {
-                return null;
+                return InstalledPackages.Contains(packageName) ? new PackageInfo { ApplicationInfo = new ApplicationInfo { PackageName = packageName } } : null;
             }
 
             return new PackageInfo

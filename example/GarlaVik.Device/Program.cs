@@ -1,0 +1,3 @@
+using GarlaVik.Device;
+
+new DeviceHost().Run();

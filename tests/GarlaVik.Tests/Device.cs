@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using GarlaVik.Device;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GarlaVik.Tests
+{
+    /// <summary>Starts the program on the device host, as <c>example/</c> does, and plays a script to it.</summary>
+    internal static class Device
+    {
+        /// <summary>Runs the script (one input or dialog answer per line) and returns what the device printed.</summary>
+        public static string Run(params string[] script)
+        {
+            TextReader stdin = Console.In;
+            TextWriter stdout = Console.Out;
+            var output = new StringWriter();
+            var input = new StringReader(string.Join("\n", script));
+            Console.SetIn(input);
+            Console.SetOut(output);
+            try
+            {
+                var host = new DeviceHost();
+                host.Start();
+                while (input.ReadLine() is { } line)
+                {
+                    host.Execute(line);
+                }
+            }
+            finally
+            {
+                Console.SetIn(stdin);
+                Console.SetOut(stdout);
+            }
+            return output.ToString();
+        }
+
+        /// <summary>The preferences that point the app at the MPay stand-in.</summary>
+        public static string[] PointAt(string rootUrl) => new[]
+        {
+            "pref pref_host_option custom",
+            $"pref pref_webservice_custom_root_url {rootUrl}",
+            $"pref pref_auth_merchantid {MPayServerFixture.MerchantId}"
+        };
+    }
+}
