@@ -27,6 +27,7 @@ public sealed class DeviceHost
     #region Fields
 
     private static readonly TimeSpan SettleTimeout = TimeSpan.FromSeconds(60);
+    private static readonly TimeSpan PollInterval = TimeSpan.FromMilliseconds(50);
 
     // The ATH Móvil app is installed on this device: the ATH Móvil SDK stand-in plays its part.
     private const string ATH_MOVIL_PACKAGE_NAME = "com.evertec.athmovil.android";
@@ -39,6 +40,8 @@ public sealed class DeviceHost
     #region Properties
 
     private static object? ViewModel => (ActivityTask.Top as IMvxBindingContextOwner)?.BindingContext.DataContext;
+
+    private static bool IsShowingActivity => ActivityTask.Top is { } top && top.GetType().GetProperty("ViewType")?.GetValue(top)?.ToString() == "Activity";
 
     #endregion
 
@@ -102,9 +105,21 @@ public sealed class DeviceHost
         });
     }
 
+    /// <summary>
+    /// Runs the action on the main looper until the app is idle and, as a user waits while the screen shows its
+    /// activity indicator, until the top screen leaves its Activity group: work that the app started on another
+    /// thread (Task.Run) ends there, and the main looper meanwhile runs what it posts.
+    /// </summary>
     private void Settle(Func<Task> action)
     {
-        if (!Looper.MainLooper!.RunUntilIdle(action, SettleTimeout, PrintScreenChange))
+        DateTime deadline = DateTime.UtcNow + SettleTimeout;
+        bool idle = Looper.MainLooper!.RunUntilIdle(action, SettleTimeout, PrintScreenChange);
+        while (idle && IsShowingActivity && DateTime.UtcNow < deadline)
+        {
+            idle = Looper.MainLooper.RunUntilIdle(() => Task.Delay(PollInterval), SettleTimeout, PrintScreenChange);
+        }
+
+        if (!idle || IsShowingActivity)
         {
             Console.WriteLine($"[Warning] The app is not idle after {SettleTimeout.TotalSeconds} s.");
         }
