@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using GarlaVik.Device;
 using Xunit;
 
@@ -35,6 +36,10 @@ namespace GarlaVik.Tests
             }
             return output.ToString();
         }
+
+        /// <summary>Points the app at the MPay stand-in as a new install (no registration kept), then plays the script.</summary>
+        public static string RunNewInstall(string rootUrl, params string[] script) =>
+            Run(PointAt(rootUrl).Append("pref pref_bt_payment_registration_id 0").Concat(script).ToArray());
 
         /// <summary>The preferences that point the app at the MPay stand-in.</summary>
         public static string[] PointAt(string rootUrl) => new[]

@@ -7,7 +7,6 @@ using GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Types;
 using MvvmCross.Binding.BindingContext;
 using Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.TransactionResult;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace GarlaVik.Tests
 {
@@ -18,21 +17,13 @@ namespace GarlaVik.Tests
         private const string AtStore0412 = "gps 26.318556 -80.18131";
 
         private readonly MPayServerFixture _server;
-        private readonly ITestOutputHelper _log;
 
-        public FuelJobsTests(MPayServerFixture server, ITestOutputHelper log)
+        public FuelJobsTests(MPayServerFixture server)
         {
             _server = server;
-            _log = log;
         }
 
-        /// <summary>Points the app at the stand-in as a new install, then plays the script.</summary>
-        private string Run(params string[] script)
-        {
-            string output = Device.Run(Device.PointAt(_server.RootUrl).Append("pref pref_bt_payment_registration_id 0").Concat(script).ToArray());
-            _log.WriteLine(output);
-            return output;
-        }
+        private string Run(params string[] script) => Device.RunNewInstall(_server.RootUrl, script);
 
         /// <summary>The fuel result that the Fuel Result screen on top shows.</summary>
         private static TransactionResultEx? FuelResult =>

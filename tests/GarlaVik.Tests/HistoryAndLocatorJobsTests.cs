@@ -1,7 +1,6 @@
 using System.Linq;
 using Com.Braintreepayments.Api;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace GarlaVik.Tests
 {
@@ -11,21 +10,13 @@ namespace GarlaVik.Tests
         private const string AtStore0412 = "gps 26.318556 -80.18131";
 
         private readonly MPayServerFixture _server;
-        private readonly ITestOutputHelper _log;
 
-        public HistoryAndLocatorJobsTests(MPayServerFixture server, ITestOutputHelper log)
+        public HistoryAndLocatorJobsTests(MPayServerFixture server)
         {
             _server = server;
-            _log = log;
         }
 
-        /// <summary>Points the app at the stand-in as a new install, then plays the script.</summary>
-        private string Run(params string[] script)
-        {
-            string output = Device.Run(Device.PointAt(_server.RootUrl).Append("pref pref_bt_payment_registration_id 0").Concat(script).ToArray());
-            _log.WriteLine(output);
-            return output;
-        }
+        private string Run(params string[] script) => Device.RunNewInstall(_server.RootUrl, script);
 
         /// <summary>A PayPal fuel at pump 3 of store 0412, as FuelJobsTests plays it, back to Home.</summary>
         private static readonly string[] PayPalFuelAt0412 =

@@ -18,16 +18,12 @@ namespace GarlaVik.Tests
             _server = server;
         }
 
-        /// <summary>Points the app at the given root URL as a new install (no registration kept), then plays the script.</summary>
-        private static string Run(string rootUrl, params string[] script) =>
-            Device.Run(Device.PointAt(rootUrl).Append("pref pref_bt_payment_registration_id 0").Concat(script).ToArray());
-
         private static ITotalAccount Account => Mvx.IoCProvider.Resolve<ITotalWalletService>().GetAccount().Result!;
 
         [Fact]
         public void Home_shows_the_wallet_state_on_each_start_and_after_each_return()
         {
-            string first = Run(_server.RootUrl, "show", "tap AthMovilLoginCommand", "yes");
+            string first = Device.RunNewInstall(_server.RootUrl, "show", "tap AthMovilLoginCommand", "yes");
             string again = Device.Run("show", "menu homeview_actionbar_menu_settings", "back", "show", "tap AthMovilLogoutCommand", "yes");
 
             Assert.Contains("Group: Login", first);
@@ -38,7 +34,7 @@ namespace GarlaVik.Tests
         [Fact]
         public void About_shows_version_build_and_for_a_Debug_build_the_advanced_part()
         {
-            string output = Run(_server.RootUrl, "menu homeview_actionbar_menu_about");
+            string output = Device.RunNewInstall(_server.RootUrl, "menu homeview_actionbar_menu_about");
 
             Assert.Contains("[Alert] About", output);
             Assert.Contains("Version: ", output);
@@ -73,12 +69,12 @@ namespace GarlaVik.Tests
         [Fact]
         public void ATH_Movil_registration_registers_keeps_the_account_and_shows_ATH_pay_or_alerts_its_failure()
         {
-            string failed = Run("http://127.0.0.1:1/mpay", "tap AthMovilLoginCommand", "yes", "show");
+            string failed = Device.RunNewInstall("http://127.0.0.1:1/mpay", "tap AthMovilLoginCommand", "yes", "show");
             Assert.Contains("[Confirm] ATH Móvil", failed);
             Assert.Contains("[Alert] Error Registering Device", failed);
             Assert.Contains("Group: Login", failed);
 
-            string output = Run(_server.RootUrl, "tap AthMovilLoginCommand", "yes", "show");
+            string output = Device.RunNewInstall(_server.RootUrl, "tap AthMovilLoginCommand", "yes", "show");
             (TotalAccountType type, int registration) = (Account.AccountType, Account.PaymentRegistrationId);
             Device.Run("tap AthMovilLogoutCommand", "yes");
 
@@ -90,7 +86,7 @@ namespace GarlaVik.Tests
         [Fact]
         public void PayPal_log_in_cancelled_in_the_browser_ends_in_the_log_in_error()
         {
-            string output = Run(_server.RootUrl, "tap PayPalLoginCommand", "show");
+            string output = Device.RunNewInstall(_server.RootUrl, "tap PayPalLoginCommand", "show");
 
             Assert.Contains("== BraintreeLoginView", output);
             Assert.Contains("Intent: android.intent.action.VIEW https://www.paypal.com/", output);
@@ -104,7 +100,7 @@ namespace GarlaVik.Tests
             PayPalClient.ApprovePayments(true);
             try
             {
-                string output = Run(_server.RootUrl, "tap PayPalLoginCommand", "show");
+                string output = Device.RunNewInstall(_server.RootUrl, "tap PayPalLoginCommand", "show");
                 TotalAccountType type = Account.AccountType;
                 Device.Run("tap PayPalLogoutCommand", "yes");
 
@@ -122,10 +118,10 @@ namespace GarlaVik.Tests
         [Fact]
         public void Log_out_of_either_method_resets_the_wallet_and_shows_log_in()
         {
-            string ath = Run(_server.RootUrl, "tap AthMovilLoginCommand", "yes", "tap AthMovilLogoutCommand", "yes", "show");
+            string ath = Device.RunNewInstall(_server.RootUrl, "tap AthMovilLoginCommand", "yes", "tap AthMovilLogoutCommand", "yes", "show");
             bool athLoggedIn = Account.IsLoggedIn;
             PayPalClient.ApprovePayments(true);
-            string payPal = Run(_server.RootUrl, "tap PayPalLoginCommand", "tap PayPalLogoutCommand", "yes", "show");
+            string payPal = Device.RunNewInstall(_server.RootUrl, "tap PayPalLoginCommand", "tap PayPalLogoutCommand", "yes", "show");
             PayPalClient.ApprovePayments(false);
 
             Assert.Contains("Group: Login", ath.Split("[Confirm] Log Out")[1]);

@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Media;
 using AndroidX.AppCompat.App;
 using System;
 using System.Threading.Tasks;

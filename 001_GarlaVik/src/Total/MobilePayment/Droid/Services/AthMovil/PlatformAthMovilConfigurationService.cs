@@ -3,10 +3,8 @@ using Microsoft.Extensions.Logging;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Graphics;
 using Android.OS;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Widget;
 
 using GarlaVik.Shared.Core.Services.AthMovil;
