@@ -32,6 +32,9 @@ public sealed class DeviceHost
     // The ATH Móvil app is installed on this device: the ATH Móvil SDK stand-in plays its part.
     private const string ATH_MOVIL_PACKAGE_NAME = "com.evertec.athmovil.android";
 
+    // The phone that the stores serve is set to US English.
+    private static readonly CultureInfo DeviceCulture = CultureInfo.GetCultureInfo("en-US");
+
     private Activity? _screen;
     private string? _screenTitle;
 
@@ -52,6 +55,7 @@ public sealed class DeviceHost
     /// </summary>
     public void Start()
     {
+        CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = DeviceCulture;
         Looper.PrepareMainLooper();
         PackageManager.InstalledPackages.Add(ATH_MOVIL_PACKAGE_NAME);
         ActivityTask.StartedOutside -= PrintIntent;
@@ -251,6 +255,10 @@ public sealed class DeviceHost
                 {
                     Console.WriteLine($"    [{i}] {Describe(list[i])}");
                 }
+            }
+            else if (property.PropertyType != typeof(object) && property.GetValue(viewModel) is { } value and not IMvxCommand && Describe(value) is { Length: > 0 } values)
+            {
+                Console.WriteLine($"  {property.Name}: {values}");
             }
         }
 

@@ -1,12 +1,10 @@
 // Stand-in for Microsoft.Maui.Essentials (Microsoft.Maui.ApplicationModel): the served package's net10.0 assembly throws here.
-// App facts come from the entry assembly, the device's user grants permissions when asked, the main thread is the
-// caller's thread, and what would open in a browser or a map app is printed to standard output.
+// App facts come from the installed app's package, the device's user grants permissions when asked, the main
+// thread is the caller's thread, and what would open in a browser or a map app is printed to standard output.
 
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Globalization;
-using System.Reflection;
 using System.Threading.Tasks;
 using Microsoft.Maui.Devices.Sensors;
 
@@ -14,17 +12,21 @@ namespace Microsoft.Maui.ApplicationModel
 {
     public static class AppInfo
     {
-        private static readonly Assembly _assembly = Assembly.GetEntryAssembly() ?? typeof(AppInfo).Assembly;
+        /// <summary>
+        /// The installed app's package (label, package name, version name, version code): on Android, MAUI reads
+        /// it from the app's context, which the Android host's Platform.Init hands on.
+        /// </summary>
+        internal static (string Name, string PackageName, string VersionString, string BuildString) Package { get; set; }
 
-        public static string Name => _assembly.GetCustomAttribute<AssemblyProductAttribute>()?.Product ?? PackageName;
+        public static string Name => Package.Name;
 
-        public static string PackageName => _assembly.GetName().Name ?? string.Empty;
+        public static string PackageName => Package.PackageName;
 
-        public static Version Version => _assembly.GetName().Version ?? new Version(0, 0, 0, 0);
+        public static Version Version => Version.Parse(VersionString);
 
-        public static string VersionString => Version.ToString(3);
+        public static string VersionString => Package.VersionString;
 
-        public static string BuildString => Version.Revision.ToString(CultureInfo.InvariantCulture);
+        public static string BuildString => Package.BuildString;
     }
 
     public enum PermissionStatus

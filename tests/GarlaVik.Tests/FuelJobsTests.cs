@@ -42,15 +42,14 @@ namespace GarlaVik.Tests
             try
             {
                 string output = Run(new[] { "tap PayPalLoginCommand" }.Concat(FuelAt0412("PayPalPayCommand"))
-                    .Append("tap ResultCommand").ToArray());
-                TransactionResultEx? result = FuelResult;
+                    .Concat(new[] { "tap ResultCommand", "show" }).ToArray());
                 string done = Device.Run("tap DoneCommand", "show", "tap PayPalLogoutCommand", "yes");
 
                 Assert.DoesNotContain("[Alert]", output);
                 Assert.Contains("== ActivationView", output);
                 Assert.Contains("== TransactionResultView", output);
-                Assert.Equal(eTransactionStatusType.FuelTransactionComplete, result?.TransactionStatus);
-                Assert.Equal(("3", "$100.00"), (result?.FuelTransactionResult.PumpID.ToString(), result?.ResultAmount));
+                Assert.Contains("TransactionStatus=FuelTransactionComplete", output);
+                Assert.Contains("ResultAmount=$100.00", output);
                 Assert.Contains("Group: PayPalPay", done);
             }
             finally

@@ -36,9 +36,10 @@ namespace GarlaVik.Tests
         {
             string output = Device.RunNewInstall(_server.RootUrl, "menu homeview_actionbar_menu_about");
 
-            Assert.Contains("[Alert] About", output);
-            Assert.Contains("Version: ", output);
-            Assert.Contains("Build: ", output);
+            Assert.Contains("[Alert] About Mobile Payment", output);
+            Assert.Contains("Version: 1.0", output);
+            Assert.Contains("Build: 1", output);
+            Assert.Contains("AppId: total.mobilepayment.droid", output);
             Assert.Contains("Variant: Debug", output);
             Assert.Contains($"Merchant: {MPayServerFixture.MerchantId}", output);
             Assert.Contains($"URL: {_server.RootUrl}/", output);

@@ -24,6 +24,8 @@ using GarlaVik.Shared.Core.Services.Oidc.Tokens;
 
 namespace GarlaVik.Shared.Core.Services.About
 {
+    using Environment = System.Environment;
+
     internal class AboutService : ServiceBase, IAboutService
     {
         #region Properties
@@ -85,27 +87,27 @@ namespace GarlaVik.Shared.Core.Services.About
 
             var title = "About " + AppInfo.Name;
             var sb = new StringBuilder();
-            if (DeviceInfo.Platform == DevicePlatform.iOS) sb.Append(System.Environment.NewLine);
-            if (isAdvancedEnabled) sb.Append("APPLICATION").Append(System.Environment.NewLine);
-            sb.Append($"Version: {AppInfo.VersionString}").Append(System.Environment.NewLine);
-            sb.Append($"Build: {AppInfo.BuildString}").Append(System.Environment.NewLine);
+            if (DeviceInfo.Platform == DevicePlatform.iOS) sb.Append(Environment.NewLine);
+            if (isAdvancedEnabled) sb.Append("APPLICATION").Append(Environment.NewLine);
+            sb.Append($"Version: {AppInfo.VersionString}").Append(Environment.NewLine);
+            sb.Append($"Build: {AppInfo.BuildString}").Append(Environment.NewLine);
             if (isAdvancedEnabled)
             {
-                sb.Append($"Variant: {AppConfigurationService?.BuildVariant}").Append(System.Environment.NewLine);
-                sb.Append("Framework: ").Append(RuntimeInformation.FrameworkDescription).Append(System.Environment.NewLine);
+                sb.Append($"Variant: {AppConfigurationService?.BuildVariant}").Append(Environment.NewLine);
+                sb.Append("Framework: ").Append(RuntimeInformation.FrameworkDescription).Append(Environment.NewLine);
             }
-            sb.Append(System.Environment.NewLine);
+            sb.Append(Environment.NewLine);
 
             if (isAdvancedEnabled)
             {
-                sb.Append("MPAY").Append(System.Environment.NewLine);
+                sb.Append("MPAY").Append(Environment.NewLine);
                 sb.Append($"URL: {MPayV2ConfigurationService?.GetHostUrl()}\n");
-                sb.Append(System.Environment.NewLine);
+                sb.Append(Environment.NewLine);
             }
 
-            sb.Append("© 2015-2025 Northwind Software, Inc.").Append(System.Environment.NewLine);
-            sb.Append("All rights reserved.").Append(System.Environment.NewLine);
-            sb.Append(System.Environment.NewLine);
+            sb.Append("© 2015-2025 Northwind Software, Inc.").Append(Environment.NewLine);
+            sb.Append("All rights reserved.").Append(Environment.NewLine);
+            sb.Append(Environment.NewLine);
 
             return Task.FromResult((title, sb.ToString()));
         }
@@ -134,22 +136,22 @@ namespace GarlaVik.Shared.Core.Services.About
                     || AppConfigurationService.BuildVariant == BuildVariant.Cert
                     || AppConfigurationService.BuildVariant == BuildVariant.Prod;
 
-            sb.Append("APPLICATION").Append(System.Environment.NewLine);
-            sb.Append("App Version: ").Append(AppInfo.Version).Append(System.Environment.NewLine);
-            sb.Append("Build: ").Append($"{parsedAppBuild} ({rawAppBuild})").Append(System.Environment.NewLine);
-            sb.Append("Variant: ").Append(AppConfigurationService.BuildVariant).Append(System.Environment.NewLine);
-            sb.Append("Framework: ").Append(RuntimeInformation.FrameworkDescription).Append(System.Environment.NewLine);
-            if (isAdvancedEnabled) sb.Append("ID: ").Append(AppInfo.PackageName).Append(System.Environment.NewLine);
-            if (AppConfigurationService.Debug) sb.Append("Debug: ").Append(AppConfigurationService.Debug).Append(System.Environment.NewLine);
-            sb.Append(System.Environment.NewLine);
+            sb.Append("APPLICATION").Append(Environment.NewLine);
+            sb.Append("App Version: ").Append(AppInfo.Version).Append(Environment.NewLine);
+            sb.Append("Build: ").Append($"{parsedAppBuild} ({rawAppBuild})").Append(Environment.NewLine);
+            sb.Append("Variant: ").Append(AppConfigurationService.BuildVariant).Append(Environment.NewLine);
+            sb.Append("Framework: ").Append(RuntimeInformation.FrameworkDescription).Append(Environment.NewLine);
+            if (isAdvancedEnabled) sb.Append("ID: ").Append(AppInfo.PackageName).Append(Environment.NewLine);
+            if (AppConfigurationService.Debug) sb.Append("Debug: ").Append(AppConfigurationService.Debug).Append(Environment.NewLine);
+            sb.Append(Environment.NewLine);
 
-            sb.Append("DEVICE").Append(System.Environment.NewLine);
-            sb.Append("Platform: ").Append(DeviceInfo.Platform).Append(System.Environment.NewLine);
-            sb.Append("Manufacturer: ").Append(DeviceInfo.Manufacturer).Append(System.Environment.NewLine);
-            sb.Append("Model: ").Append(DeviceInfo.Model).Append(System.Environment.NewLine);
-            sb.Append("Name: ").Append(DeviceInfo.Name).Append(System.Environment.NewLine);
-            sb.Append("OS Version: ").Append(DeviceInfo.Version).Append(System.Environment.NewLine);
-            sb.Append(System.Environment.NewLine);
+            sb.Append("DEVICE").Append(Environment.NewLine);
+            sb.Append("Platform: ").Append(DeviceInfo.Platform).Append(Environment.NewLine);
+            sb.Append("Manufacturer: ").Append(DeviceInfo.Manufacturer).Append(Environment.NewLine);
+            sb.Append("Model: ").Append(DeviceInfo.Model).Append(Environment.NewLine);
+            sb.Append("Name: ").Append(DeviceInfo.Name).Append(Environment.NewLine);
+            sb.Append("OS Version: ").Append(DeviceInfo.Version).Append(Environment.NewLine);
+            sb.Append(Environment.NewLine);
 
             if (shouldIncludeAdvanced && isAdvancedEnabled)
             {
@@ -157,62 +159,62 @@ namespace GarlaVik.Shared.Core.Services.About
 
                 if (assemblies != null && assemblies.Count > 0)
                 {
-                    sb.Append("ASSEMBLIES").Append(System.Environment.NewLine);
+                    sb.Append("ASSEMBLIES").Append(Environment.NewLine);
 
                     var sortedAssemblies = assemblies.OrEmptyIfNull().OrderBy(na => na.Name);
                     foreach (var namedAssembly in sortedAssemblies)
                     {
                         sb.Append($"{namedAssembly.Name} {namedAssembly.Assembly.GetVersion("v")} {namedAssembly.Description}")
-                            .Append(System.Environment.NewLine);
+                            .Append(Environment.NewLine);
                     }
 
-                    sb.Append(System.Environment.NewLine);
+                    sb.Append(Environment.NewLine);
                 }
 
-                sb.Append("MONITORING").Append(System.Environment.NewLine);
-                sb.Append("App Id: ").Append(await MonitoringService.GetMaskedAppId() ?? "N/A").Append(System.Environment.NewLine);
-                sb.Append("Device Id: ").Append(await MonitoringService.GetMaskedDeviceId() ?? "N/A").Append(System.Environment.NewLine);
-                sb.Append(System.Environment.NewLine);
+                sb.Append("MONITORING").Append(Environment.NewLine);
+                sb.Append("App Id: ").Append(await MonitoringService.GetMaskedAppId() ?? "N/A").Append(Environment.NewLine);
+                sb.Append("Device Id: ").Append(await MonitoringService.GetMaskedDeviceId() ?? "N/A").Append(Environment.NewLine);
+                sb.Append(Environment.NewLine);
 
-                sb.Append("BRAINTREE").Append(System.Environment.NewLine);
-                sb.Append("Scheme: ").Append(BraintreeConfigurationService.CallbackUrlScheme).Append(System.Environment.NewLine);
-                sb.Append(System.Environment.NewLine);
+                sb.Append("BRAINTREE").Append(Environment.NewLine);
+                sb.Append("Scheme: ").Append(BraintreeConfigurationService.CallbackUrlScheme).Append(Environment.NewLine);
+                sb.Append(Environment.NewLine);
 
-                sb.Append("OIDC CONFIGURATION").Append(System.Environment.NewLine);
+                sb.Append("OIDC CONFIGURATION").Append(Environment.NewLine);
                 var oidcProviderConfiguration = OidcProviderConfigurationFactoryService?.GetProviderConfiguration();
                 if (oidcProviderConfiguration is OidcProviderConfiguration opc)
                 {
-                    sb.Append("API URI: ").Append(opc?.ApiUri).Append(System.Environment.NewLine);
-                    sb.Append("Audience: ").Append(opc?.Audience).Append(System.Environment.NewLine);
-                    sb.Append("Authority URI: ").Append(opc?.AuthorityUri).Append(System.Environment.NewLine);
-                    sb.Append("Client Id: ").Append(opc?.ClientId).Append(System.Environment.NewLine);
-                    sb.Append("Connection: ").Append(opc?.Connection).Append(System.Environment.NewLine);
-                    sb.Append("Domain: ").Append(opc?.Domain).Append(System.Environment.NewLine);
-                    sb.Append("Front Channel: ").Append(opc?.RawFrontChannelExtraParameters).Append(System.Environment.NewLine);
-                    sb.Append("Scopes: ").Append(opc?.RawScopes).Append(System.Environment.NewLine);
+                    sb.Append("API URI: ").Append(opc?.ApiUri).Append(Environment.NewLine);
+                    sb.Append("Audience: ").Append(opc?.Audience).Append(Environment.NewLine);
+                    sb.Append("Authority URI: ").Append(opc?.AuthorityUri).Append(Environment.NewLine);
+                    sb.Append("Client Id: ").Append(opc?.ClientId).Append(Environment.NewLine);
+                    sb.Append("Connection: ").Append(opc?.Connection).Append(Environment.NewLine);
+                    sb.Append("Domain: ").Append(opc?.Domain).Append(Environment.NewLine);
+                    sb.Append("Front Channel: ").Append(opc?.RawFrontChannelExtraParameters).Append(Environment.NewLine);
+                    sb.Append("Scopes: ").Append(opc?.RawScopes).Append(Environment.NewLine);
                 }
-                sb.Append(System.Environment.NewLine);
+                sb.Append(Environment.NewLine);
 
                 var oidcTokenSet = await OidcTokenService?.Get();
                 if (oidcTokenSet != null)
                 {
-                    sb.Append("OIDC TOKENS").Append(System.Environment.NewLine).Append(System.Environment.NewLine);
-                    sb.Append("Access Token: ").Append(oidcTokenSet.AccessToken?.Token).Append(System.Environment.NewLine)
-                        .Append(System.Environment.NewLine);
-                    sb.Append("Identity Token: ").Append(oidcTokenSet.IdentityToken?.Token).Append(System.Environment.NewLine)
-                        .Append(System.Environment.NewLine);
-                    sb.Append("Refresh Token: ").Append(oidcTokenSet.RefreshToken?.Token).Append(System.Environment.NewLine)
-                        .Append(System.Environment.NewLine);
-                    sb.Append(System.Environment.NewLine).Append(System.Environment.NewLine);
+                    sb.Append("OIDC TOKENS").Append(Environment.NewLine).Append(Environment.NewLine);
+                    sb.Append("Access Token: ").Append(oidcTokenSet.AccessToken?.Token).Append(Environment.NewLine)
+                        .Append(Environment.NewLine);
+                    sb.Append("Identity Token: ").Append(oidcTokenSet.IdentityToken?.Token).Append(Environment.NewLine)
+                        .Append(Environment.NewLine);
+                    sb.Append("Refresh Token: ").Append(oidcTokenSet.RefreshToken?.Token).Append(Environment.NewLine)
+                        .Append(Environment.NewLine);
+                    sb.Append(Environment.NewLine).Append(Environment.NewLine);
                 }
             }
 
             else
             {
-                sb.Append("MONITORING").Append(System.Environment.NewLine);
-                sb.Append("App Id: ").Append(await MonitoringService.GetMaskedAppId() ?? "N/A").Append(System.Environment.NewLine);
-                sb.Append("Device Id: ").Append(await MonitoringService.GetMaskedDeviceId() ?? "N/A").Append(System.Environment.NewLine);
-                sb.Append(System.Environment.NewLine);
+                sb.Append("MONITORING").Append(Environment.NewLine);
+                sb.Append("App Id: ").Append(await MonitoringService.GetMaskedAppId() ?? "N/A").Append(Environment.NewLine);
+                sb.Append("Device Id: ").Append(await MonitoringService.GetMaskedDeviceId() ?? "N/A").Append(Environment.NewLine);
+                sb.Append(Environment.NewLine);
             }
 
             return sb.ToString();

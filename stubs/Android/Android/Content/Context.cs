@@ -1,5 +1,5 @@
-// Stand-in for .NET for Android (Mono.Android): android.content.Context. The app is the package of the
-// context's class (its assembly), with its resources; StartActivity goes to the device's ActivityTask.
+// Stand-in for .NET for Android (Mono.Android): android.content.Context. The app is the context's class's
+// assembly, with its resources and its manifest's package; StartActivity goes to the device's ActivityTask.
 
 using System;
 using Android.App;
@@ -26,7 +26,7 @@ namespace Android.Content
 
         #region Properties
 
-        public string? PackageName => GetType().Assembly.GetName().Name;
+        public string? PackageName => (string?)ResourceTable.Manifest(GetType().Assembly).Attribute("package");
 
         public PackageManager? PackageManager => new PackageManager(GetType().Assembly);
 

@@ -10,6 +10,8 @@ namespace Android.Content.PM
         public ApplicationInfo? ApplicationInfo { get; set; }
 
         public string? VersionName { get; set; }
+
+        public long LongVersionCode { get; set; }
     }
 
     [Register("android/content/pm/ApplicationInfo", DoNotGenerateAcw = true)]

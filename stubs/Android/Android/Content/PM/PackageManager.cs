@@ -1,13 +1,15 @@
 // Stand-in for .NET for Android (Mono.Android): android.content.pm.PackageManager of a device where the app
-// and the packages that the device host installs are installed. The app's package is its assembly: its version
-// is the assembly's, its label the product name; its activities are the Activity classes of the Application's
-// assembly, with their [IntentFilter]s.
+// and the packages that the device host installs are installed. The app's package, version and label are its
+// manifest's; its activities are the Activity classes of the Application's assembly, with their [IntentFilter]s.
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using Android.App;
+using Android.Content.Res;
 using Android.Runtime;
 
 namespace Android.Content.PM
@@ -46,7 +48,8 @@ namespace Android.Content.PM
         /// </summary>
         public PackageInfo? GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
-            if (packageName != _app.GetName().Name)
+            XElement manifest = ResourceTable.Manifest(_app);
+            if (packageName != (string?)manifest.Attribute("package"))
             {
                 return InstalledPackages.Contains(packageName) ? new PackageInfo { ApplicationInfo = new ApplicationInfo { PackageName = packageName } } : null;
             }
@@ -54,13 +57,14 @@ namespace Android.Content.PM
             return new PackageInfo
             {
                 ApplicationInfo = new ApplicationInfo { PackageName = packageName },
-                VersionName = _app.GetName().Version?.ToString(3)
+                VersionName = ResourceTable.Attribute(manifest, "versionName"),
+                LongVersionCode = long.Parse(ResourceTable.Attribute(manifest, "versionCode")!, CultureInfo.InvariantCulture)
             };
         }
 
         public string GetApplicationLabel(ApplicationInfo? info)
         {
-            return _app.GetCustomAttribute<AssemblyProductAttribute>()?.Product ?? info!.PackageName!;
+            return ResourceTable.Value(_app, ResourceTable.Attribute(ResourceTable.Manifest(_app).Element("application")!, "label")) ?? info!.PackageName!;
         }
 
         /// <summary>

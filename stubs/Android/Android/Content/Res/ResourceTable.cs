@@ -1,7 +1,8 @@
 // Stand-in for the Android resource table of the app. Resource ids are the constants of the app's generated
 // Resource class (a class named Resource or ResourceConstant whose nested Layout class has constants), one
 // nested class per type (Layout, Id, Menu, Xml, String, Array). The resource files are the app's Resources
-// folder, copied next to the app's assembly (as the APK carries them): layout/, menu/, xml/ and values/.
+// folder, copied next to the app's assembly (as the APK carries them): layout/, menu/, xml/ and values/; the
+// app's AndroidManifest.xml lies beside them.
 
 using System;
 using System.IO;
@@ -37,6 +38,14 @@ namespace Android.Content.Res
         internal static XElement Load(Assembly app, string folder, string name)
         {
             return XDocument.Load(Path.Combine(Folder(app), folder, name + ".xml")).Root!;
+        }
+
+        /// <summary>
+        /// The root (manifest) element of the app's AndroidManifest.xml.
+        /// </summary>
+        internal static XElement Manifest(Assembly app)
+        {
+            return XDocument.Load(Path.Combine(Path.GetDirectoryName(app.Location)!, "AndroidManifest.xml")).Root!;
         }
 
         /// <summary>
