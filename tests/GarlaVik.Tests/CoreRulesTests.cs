@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using GarlaVik.Shared.Core.Services.Settings;
+using GarlaVik.Shared.Core.Services.Timers;
 using GarlaVik.Shared.Core.Tasks;
 using GarlaVik.Shared.Core.ViewCoordination;
 using GarlaVik.Shared.Core.ViewModels;
@@ -55,6 +57,31 @@ namespace GarlaVik.Tests
             var cancelled = new AsyncThreeWayCompletion<string> { TaskCompletionSource = new TaskCompletionSource<string>(), CancellationTokenSource = new CancellationTokenSource() };
             cancelled.CancellationTokenSource.Cancel();
             Assert.Null(await cancelled.WaitForCompletion());
+        }
+
+        [Fact]
+        public async Task One_shot_timer_restarted_by_its_failing_callback_fires_again()
+        {
+            int fired = 0;
+            SystemPortableTimer timer = null!;
+            timer = new SystemPortableTimer(TimeSpan.FromMilliseconds(300), () =>
+            {
+                if (Interlocked.Increment(ref fired) == 1)
+                {
+                    timer.Start();
+                    throw new InvalidOperationException("callback failed");
+                }
+                return Task.CompletedTask;
+            }, oneShot: true);
+
+            timer.Start();
+            for (int i = 0; i < 100 && (fired < 2 || timer.IsRunning()); i++)
+            {
+                await Task.Delay(50);
+            }
+
+            Assert.Equal(2, fired);
+            Assert.False(timer.IsRunning());
         }
 
         [Fact]

@@ -12,7 +12,10 @@ namespace GarlaVik.Tests
     internal static class Device
     {
         /// <summary>Runs the script (one input or dialog answer per line) and returns what the device printed.</summary>
-        public static string Run(params string[] script)
+        public static string Run(params string[] script) => Run(() => { }, script);
+
+        /// <summary>Starts the device, lets <paramref name="started"/> change it, then runs the script as above.</summary>
+        public static string Run(Action started, params string[] script)
         {
             TextReader stdin = Console.In;
             TextWriter stdout = Console.Out;
@@ -24,6 +27,7 @@ namespace GarlaVik.Tests
             {
                 var host = new DeviceHost();
                 host.Start();
+                started();
                 while (input.ReadLine() is { } line)
                 {
                     host.Execute(line);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Com.Braintreepayments.Api;
 using Xunit;
@@ -78,6 +79,8 @@ namespace GarlaVik.Tests
         public void Store_locator_lists_the_stores_near_for_the_method_and_opens_the_map()
         {
             string output = Run("tap AthMovilLoginCommand", "yes", AtStore0412, "tap AthMovilLocatorCommand", "show", "select 0");
+            string commaDecimals = Device.Run(() => CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("de-DE"),
+                AtStore0412, "tap AthMovilLocatorCommand", "select 0");
             Device.Run("back", "tap AthMovilLogoutCommand", "yes");
 
             Assert.Contains("== StoreLocatorView", output);
@@ -89,6 +92,7 @@ namespace GarlaVik.Tests
             Assert.DoesNotContain("StoreCode=0415", output); // PayPal only
             // No Google Maps app on the device host, so the map opens as Google's web map (not the Maui "Map: " line).
             Assert.Contains("Browser: https://www.google.com/maps/search/?api=1&query=26.3185", output.Split("> select 0")[1]);
+            Assert.Contains("Browser: https://www.google.com/maps/search/?api=1&query=26.3185", commaDecimals.Split("> select 0")[1]);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Android.Content.PM;
 using Com.Braintreepayments.Api;
 using GarlaVik.Shared.Core.Services.Settings;
 using MvvmCross;
@@ -78,10 +79,13 @@ namespace GarlaVik.Tests
             string output = Device.RunNewInstall(_server.RootUrl, "tap AthMovilLoginCommand", "yes", "show");
             (TotalAccountType type, int registration) = (Account.AccountType, Account.PaymentRegistrationId);
             Device.Run("tap AthMovilLogoutCommand", "yes");
+            string notInstalled = Device.Run(() => PackageManager.InstalledPackages.Remove("com.evertec.athmovil.android"), "tap AthMovilLoginCommand", "no", "show");
 
             Assert.Contains("Group: AthPay", output);
             Assert.Equal(TotalAccountType.ATHMovil, type);
             Assert.True(registration > 0);
+            Assert.Contains("[Confirm] ATH Móvil: The ATH Móvil app must be installed.", notInstalled);
+            Assert.Contains("Group: Login", notInstalled);
         }
 
         [Fact]

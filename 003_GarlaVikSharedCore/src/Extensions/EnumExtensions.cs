@@ -14,7 +14,7 @@ namespace GarlaVik.Shared.Core.Extensions
         {
             var type = value.GetType();
             var name = Enum.GetName(type, value);
-            return type
+            return name == null ? null : type
                 .GetField(name) // Cannot be null because name is from value
                 .GetCustomAttribute<TAttribute>();
         }

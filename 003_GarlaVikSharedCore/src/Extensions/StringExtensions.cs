@@ -42,7 +42,7 @@ namespace GarlaVik.Shared.Core.Extensions
                         if (locOfNextNewLine >= 0 && offsetToNextNewLine <= maxChunkLength)
                         {
                             numCharToRead = offsetToNextNewLine;
-                            numCharToIncrement = offsetToNextNewLine + 1;  //  Move past the newline...
+                            numCharToIncrement = offsetToNextNewLine + Environment.NewLine.Length;  //  Move past the newline...
                             hasNewLineChunk = true;
                         }
                     }

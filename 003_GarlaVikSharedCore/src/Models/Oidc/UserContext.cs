@@ -27,7 +27,7 @@ namespace GarlaVik.Shared.Core.Models.Oidc
         /// </returns>
         public virtual bool IsValid()
         {
-            var isValid = true;
+            var isValid = false;
 
             if (!string.IsNullOrWhiteSpace(IssuerId))
             {

@@ -196,7 +196,8 @@ namespace GarlaVik.Shared.Core.Services.About
                 sb.Append(Environment.NewLine);
 
                 var oidcTokenSet = await OidcTokenService?.Get();
-                if (oidcTokenSet != null)
+                if (oidcTokenSet != null
+                    && (AppConfigurationService.BuildVariant == BuildVariant.Debug || AppConfigurationService.BuildVariant == BuildVariant.QA))
                 {
                     sb.Append("OIDC TOKENS").Append(Environment.NewLine).Append(Environment.NewLine);
                     sb.Append("Access Token: ").Append(oidcTokenSet.AccessToken?.Token).Append(Environment.NewLine)

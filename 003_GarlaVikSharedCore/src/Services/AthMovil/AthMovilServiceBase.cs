@@ -135,7 +135,10 @@ namespace GarlaVik.Shared.Core.Services.AthMovil
             }
             catch (Exception ex)
             {
-                await MonitoringService?.TrackException(ex, dicTelemetry);
+                PayTcs = null;
+                PayCts = null;
+
+                await (MonitoringService?.TrackException(ex, dicTelemetry) ?? Task.FromResult(false));
 
                 asyncResponse.Success = false;
                 asyncResponse.ErrorMessage = "Exception during ATH Purchase.";

@@ -68,6 +68,9 @@ namespace GarlaVik.Shared.Core.Services.Location
                     minimumTime = ValidateMinimumTime(minimumTime);
                     minimumDistance = ValidateMinimumDistance(minimumDistance);
 
+                    // A start that failed before left its handlers subscribed: subscribe them once.
+                    Microsoft.Maui.Devices.Sensors.Geolocation.LocationChanged -= EssentialsGeolocation_OnLocationChanged;
+                    Microsoft.Maui.Devices.Sensors.Geolocation.ListeningFailed -= EssentialsGeolocation_OnListeningFailed;
                     Microsoft.Maui.Devices.Sensors.Geolocation.LocationChanged += EssentialsGeolocation_OnLocationChanged;
                     Microsoft.Maui.Devices.Sensors.Geolocation.ListeningFailed += EssentialsGeolocation_OnListeningFailed;
                     var request = new Microsoft.Maui.Devices.Sensors.GeolocationListeningRequest(Microsoft.Maui.Devices.Sensors.GeolocationAccuracy.Best)

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Devices.Sensors;
@@ -128,7 +129,7 @@ namespace GarlaVik.Shared.Core.Services.Maps
         protected virtual async Task<bool> GoogleWebShowLocation(MapCoordinate coordinate)
         {
             var url = $"{GOOGLE_WEB_SEARCH_BASE_URL}" +
-                      $"&query={coordinate?.Latitude},{coordinate?.Longitude}";
+                      $"&query={coordinate?.Latitude.ToString(CultureInfo.InvariantCulture)},{coordinate?.Longitude.ToString(CultureInfo.InvariantCulture)}";
 
             await Microsoft.Maui.ApplicationModel.Browser.OpenAsync(url);
             return true;
@@ -138,7 +139,7 @@ namespace GarlaVik.Shared.Core.Services.Maps
         {
             var url = $"{GOOGLE_WEB_DIRECTIONS_BASE_URL}" +
                       $"&dir_action=navigate" + 
-                      $"&destination={coordinate?.Latitude},{coordinate?.Longitude}";
+                      $"&destination={coordinate?.Latitude.ToString(CultureInfo.InvariantCulture)},{coordinate?.Longitude.ToString(CultureInfo.InvariantCulture)}";
 
             await Microsoft.Maui.ApplicationModel.Browser.OpenAsync(url);
             return true;
@@ -197,12 +198,12 @@ namespace GarlaVik.Shared.Core.Services.Maps
         {
             double value;
 
-            if (double.TryParse(latitude, out value))
+            if (double.TryParse(latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
             {
                 Latitude = value;
             }
 
-            if (double.TryParse(longitude, out value))
+            if (double.TryParse(longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
             {
                 Longitude = value;
             }

@@ -49,16 +49,24 @@ namespace GarlaVik.Shared.Core.Services.Timers
         public void Start()
         {
             Stop();
-            _timer = new Timer(async state => await TimerExpired(), null, (int)Interval.TotalMilliseconds,
+            Timer timer = null;
+            _timer = timer = new Timer(async state => await TimerExpired(timer), null, (int)Interval.TotalMilliseconds,
                                                                           OneShot ? -1 : (int)Interval.TotalMilliseconds);
         }
 
-        async Task TimerExpired()
+        async Task TimerExpired(Timer timer)
         {
-            await Callback?.Invoke();
-            if (this.OneShot == true)
+            try
             {
-                this.Dispose();
+                await Callback?.Invoke();
+            }
+            catch (Exception)
+            {
+                // A failing callback must not end the process from the timer's thread.
+            }
+            if (this.OneShot == true && Interlocked.CompareExchange(ref _timer, null, timer) == timer)
+            {
+                timer.Dispose();
             }
         }
 

@@ -30,7 +30,7 @@ namespace GarlaVik.Shared.Core.Services.Encryption.RSA
 
             if (!string.IsNullOrEmpty(publicKeyXml) && clearData != null)
             {
-                var rsaProvider = new RSACryptoServiceProvider();
+                using var rsaProvider = new RSACryptoServiceProvider();
 
                 rsaProvider.FromXmlString(publicKeyXml);
 

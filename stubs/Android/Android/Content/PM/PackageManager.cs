@@ -44,14 +44,15 @@ namespace Android.Content.PM
         #region Methods
 
         /// <summary>
-        /// The information of the app's package or of another installed package; null for a package not installed.
+        /// The information of the app's package or of another installed package; a package not installed throws
+        /// <see cref="NameNotFoundException"/>, as on Android.
         /// </summary>
         public PackageInfo? GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
             XElement manifest = ResourceTable.Manifest(_app);
             if (packageName != (string?)manifest.Attribute("package"))
             {
-                return InstalledPackages.Contains(packageName) ? new PackageInfo { ApplicationInfo = new ApplicationInfo { PackageName = packageName } } : null;
+                return InstalledPackages.Contains(packageName) ? new PackageInfo { ApplicationInfo = new ApplicationInfo { PackageName = packageName } } : throw new NameNotFoundException();
             }
 
             return new PackageInfo
@@ -84,6 +85,15 @@ namespace Android.Content.PM
                     filter.Actions.Contains(intent.Action)
                     && filter.DataScheme == intent.Data?.Scheme
                     && intent.Categories.Append(Intent.CategoryDefault).All(category => filter.Categories?.Contains(category) == true)));
+        }
+
+        #endregion
+
+        #region Nested Types
+
+        [Register("android/content/pm/PackageManager$NameNotFoundException", DoNotGenerateAcw = true)]
+        public class NameNotFoundException : Java.Lang.Exception
+        {
         }
 
         #endregion

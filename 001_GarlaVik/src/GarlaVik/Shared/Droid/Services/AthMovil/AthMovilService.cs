@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Android.Content;
+using Android.Content.PM;
 using GarlaVik.Shared.Core.Services.AthMovil;
 using GarlaVik.Shared.Core.Services.Monitoring;
 
@@ -28,7 +29,14 @@ namespace GarlaVik.Shared.Droid.Services.AthMovil
         {
             Context context = Android.App.Application.Context;
 
-            return Task.FromResult(context.PackageManager?.GetPackageInfo(ATH_MOVIL_PACKAGE_NAME, 0) != null);
+            try
+            {
+                return Task.FromResult(context.PackageManager?.GetPackageInfo(ATH_MOVIL_PACKAGE_NAME, 0) != null);
+            }
+            catch (PackageManager.NameNotFoundException)
+            {
+                return Task.FromResult(false);
+            }
         }
 
         public override Task<bool> ShowAppInStore()

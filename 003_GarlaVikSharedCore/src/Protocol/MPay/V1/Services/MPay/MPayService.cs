@@ -819,8 +819,10 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V1.Services.MPay
                     result.ErrorMessage                 = "Communication Failure";
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                result.ErrorMessage                     = ex.Message;
+                result.ErrorException                   = ex;
             }
 
             return result;

@@ -524,8 +524,10 @@ public class MPayV2Service : ServiceBase, IMPayV2Service
                     }
                 }
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+                result.ErrorMessage                     = ex.Message;
+                result.ErrorException                   = ex;
             }
 
 			return result;

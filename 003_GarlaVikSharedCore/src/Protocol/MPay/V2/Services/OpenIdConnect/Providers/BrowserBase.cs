@@ -29,7 +29,14 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V2.Services.OpenIdConnect.Providers
 
                 webAuthenticatorResult = this.ParseAuthenticatorResult(authResult);
             }
-            catch (System.Exception) { }
+            catch (System.Exception ex)
+            {
+                return new BrowserResult
+                {
+                    ResultType = ex is TaskCanceledException ? BrowserResultType.UserCancel : BrowserResultType.UnknownError,
+                    Error = ex.Message
+                };
+            }
 
             return new BrowserResult
             {

@@ -102,6 +102,11 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V2.Services.OpenIdConnect.Providers
             if (!string.IsNullOrEmpty(e?.AccessToken) || !string.IsNullOrEmpty(e?.RefreshToken))
             {
                 OidcTokenSet oidcTokenSet = await this.OidcTokenService.Get();
+                if (oidcTokenSet == null)
+                {
+                    // Signed out meanwhile: the refreshed tokens are not kept.
+                    return;
+                }
 
                 if (!string.IsNullOrEmpty(e?.AccessToken))
                 {
@@ -204,7 +209,11 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V2.Services.OpenIdConnect.Providers
                     FrontChannelExtraParameters = frontChannelExtraParameters
                 });
             }
-            catch (System.Exception) { }
+            catch (System.Exception ex)
+            {
+                response.ErrorMessage = ex.Message;
+                response.ErrorException = ex;
+            }
 
             if (loginResult == null || loginResult.IsError ||
                 string.IsNullOrWhiteSpace(loginResult?.IdentityToken) ||
@@ -223,7 +232,7 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V2.Services.OpenIdConnect.Providers
                     AccessToken = new OidcToken(loginResult.AccessToken),
                     RefreshToken = new OidcToken(loginResult.RefreshToken)
                 };
-                await this.OidcTokenService.Set(oidcTokenSet);
+                response.Success = await this.OidcTokenService.Set(oidcTokenSet);
 
                 string issuer = oidcTokenSet.IdentityToken.GetClaim(OidcTokenClaim.Issuer, null);
                 string subject = oidcTokenSet.IdentityToken.GetClaim(OidcTokenClaim.Subject, null);

@@ -69,7 +69,15 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.BraintreeLogin
 
                 BraintreePaymentMethodType paymentProvider = BraintreePaymentMethodType.PayPalAccount;
 
-                await SetupPaymentProvider(paymentProvider);
+                try
+                {
+                    await SetupPaymentProvider(paymentProvider);
+                }
+                catch (Exception)
+                {
+                    await UserDialogsService.AlertAsync("Unable to login.  Please try again later.", "Login Error");
+                    await NavigationService.Close(this);
+                }
             });
         }
 

@@ -51,7 +51,7 @@ namespace GarlaVik.Shared.Droid.Braintree.Services.Braintree.Plugins.PaymentMeth
                 PayPalFlowStartedCallback<IDroidBrowserSwitchResult> payPalFlowStartedCallback = new(TcsStep1);
                 payPalClient.RequestBillingAgreement(braintreeContext.AppCompatActivity, payPalRequest, payPalFlowStartedCallback);
                 var results = await completionHandler.WaitForCompletion();
-                var payload = results.Payload;
+                var payload = results?.Payload;
                 if (results is not null && payload is not null)
                 {
                     var browserSwitchResult = braintreeContext.BraintreeClient.DeliverBrowserSwitchResult(payload.AndroidXAppCompatActivity);
