@@ -5,12 +5,12 @@ namespace GarlaVik.Shared.Core.Extensions
 {
     public static class IEnumerableExtensions
     {
-        public static string ToFormattedString<T>(this IEnumerable<T> enumerable, string deliminter = ",", string defaultValue = null)
+        public static string ToFormattedString<T>(this IEnumerable<T> enumerable, string delimiter = ",", string defaultValue = null)
         {
             string formattedString = defaultValue;
             if (enumerable != null)
             {
-                formattedString = string.Join(deliminter, enumerable);
+                formattedString = string.Join(delimiter, enumerable);
             }
             return formattedString;
         }

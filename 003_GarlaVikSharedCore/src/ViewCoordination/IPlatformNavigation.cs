@@ -2,6 +2,6 @@ namespace GarlaVik.Shared.Core.ViewCoordination
 {
     public interface IPlatformNavigation
     {
-        bool EnableBackwardkNavigation (bool bEnabled);
+        bool EnableBackwardNavigation (bool bEnabled);
     }
 }

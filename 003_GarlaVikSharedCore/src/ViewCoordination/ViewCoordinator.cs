@@ -71,7 +71,7 @@ namespace GarlaVik.Shared.Core.ViewCoordination
 
             shownGroup?.PlatformViews.ForEach(platformView => platformView.Show());
 
-            PlatformNavigation?.EnableBackwardkNavigation(shownGroup?.IsBackNavigationAllowed ?? true);
+            PlatformNavigation?.EnableBackwardNavigation(shownGroup?.IsBackNavigationAllowed ?? true);
         }
 
         #endregion

@@ -12,7 +12,7 @@ namespace GarlaVik.Shared.Core.Extensions.AthMovil
         {
             var formatting = formatted ? Formatting.Indented : Formatting.None;
 
-            var regCard = new
+            var safeBusiness = new
             {
                 PublicToken = business.PublicToken,
                 IsSatisfy = business.IsSatisfy is null
@@ -24,7 +24,7 @@ namespace GarlaVik.Shared.Core.Extensions.AthMovil
                         }
             };
 
-            var jsonString = JsonConvert.SerializeObject(regCard, formatting);
+            var jsonString = JsonConvert.SerializeObject(safeBusiness, formatting);
             return jsonString;
         }
 

@@ -45,7 +45,7 @@ namespace GarlaVik.Shared.Core.Services.Email
 
             if (string.IsNullOrWhiteSpace(confirmationTitle))
             {
-                confirmationTitle = ERROR_PHYSICAL_DEVICE_REQUIRED_TITLE;
+                confirmationTitle = CONFIRMATION_DEFAULT_TITLE;
             }
 
             if (DeviceInfo.DeviceType == DeviceType.Physical)

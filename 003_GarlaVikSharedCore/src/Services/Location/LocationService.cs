@@ -10,12 +10,12 @@ namespace GarlaVik.Shared.Core.Services.Location
     internal sealed class LocationService : ServiceBase, ILocationService
     {
         protected ILocationCoreService LocationCoreService { get; }
-        protected IUserDialogs UserDialogsService { get; }
+        protected IUserDialogs UserDialogs { get; }
 
-        public LocationService(ILocationCoreService locationCoreService, IUserDialogs userDialogsService) 
+        public LocationService(ILocationCoreService locationCoreService, IUserDialogs userDialogs) 
         {
             LocationCoreService = locationCoreService;
-            UserDialogsService = userDialogsService;
+            UserDialogs = userDialogs;
         }
 
         public async Task<PermissionStatus> CheckAndRequestLocationPermission()
@@ -34,7 +34,7 @@ namespace GarlaVik.Shared.Core.Services.Location
                 if (Permissions.ShouldShowRationale<Permissions.LocationWhenInUse>())
                 {
                     // Prompt the user with additional information as to why the permission is needed
-                    await UserDialogsService.AlertAsync("Location is used to locate the nearest store", "Location Permission");
+                    await UserDialogs.AlertAsync("Location is used to locate the nearest store", "Location Permission");
                 }
 
                 status = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();

@@ -10,7 +10,7 @@ namespace GarlaVik.Shared.Droid.ViewCoordination
 
         #region "Back" Button
 
-        public bool EnableBackwardkNavigation(bool bEnabled)
+        public bool EnableBackwardNavigation(bool bEnabled)
         {
             bool bResult = true;
 

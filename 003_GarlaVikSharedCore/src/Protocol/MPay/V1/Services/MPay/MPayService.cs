@@ -411,7 +411,7 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V1.Services.MPay
                 return !inProgress;
             };
 
-            var responseExecute = await RetryWebSericeMethod(interval, overall, webserviceCallback, checkSuccessCallback, attemptFailedCallback);
+            var responseExecute = await RetryWebServiceMethod(interval, overall, webserviceCallback, checkSuccessCallback, attemptFailedCallback);
 
             return responseExecute;
         }
@@ -464,7 +464,7 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V1.Services.MPay
                 return !inProgress;
             };
 
-            var responseExecute = await RetryWebSericeMethod(interval, overall, webserviceCallback, checkSuccessCallback, attemptFailedCallback);
+            var responseExecute = await RetryWebServiceMethod(interval, overall, webserviceCallback, checkSuccessCallback, attemptFailedCallback);
 
             return responseExecute;
         }
@@ -828,7 +828,7 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V1.Services.MPay
             return result;
         }
 
-        protected async Task<T> RetryWebSericeMethod<T>(TimeSpan interval, TimeSpan overall, Func<Task<T>> webserviceCallback, Func<T, Task<bool>> checkSuccessCallback, Action<int> attemptFailedCallback = null)
+        protected async Task<T> RetryWebServiceMethod<T>(TimeSpan interval, TimeSpan overall, Func<Task<T>> webserviceCallback, Func<T, Task<bool>> checkSuccessCallback, Action<int> attemptFailedCallback = null)
         {
             T responseExecute                   = default(T);
 

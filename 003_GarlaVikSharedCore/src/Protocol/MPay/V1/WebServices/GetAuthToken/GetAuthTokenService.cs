@@ -5,14 +5,14 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.GetAuthToken
 {
     public class GetAuthTokenService : Service
     {
-        public const string SERVICE_URL_GET_AUTH_TOKEN = "GetAuthToken";
+        public const string METHOD_URL = "GetAuthToken";
 
-        public GetAuthTokenService() : base(SERVICE_URL_GET_AUTH_TOKEN, null)
+        public GetAuthTokenService() : base(METHOD_URL, null)
         {
 
         }
         public GetAuthTokenService(Customer oCustomerRequest)
-            : base(SERVICE_URL_GET_AUTH_TOKEN, oCustomerRequest)
+            : base(METHOD_URL, oCustomerRequest)
         {
 
         }

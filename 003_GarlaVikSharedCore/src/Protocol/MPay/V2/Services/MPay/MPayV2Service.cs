@@ -311,7 +311,7 @@ public class MPayV2Service : ServiceBase, IMPayV2Service
                 return Task.FromResult(!isTransactionInProgress);
 			};
 
-            IAsyncApiResponse <GetTransactionResultResponse> responseExecute    = await RetryWebSericeMethod(interval, overall, webserviceCallback, checkSuccessCallback, attemptFailedCallback);
+            IAsyncApiResponse <GetTransactionResultResponse> responseExecute    = await RetryWebServiceMethod(interval, overall, webserviceCallback, checkSuccessCallback, attemptFailedCallback);
 
             return responseExecute;
         }
@@ -538,7 +538,7 @@ public class MPayV2Service : ServiceBase, IMPayV2Service
         /// <summary>
         /// Helper that keeps retrying a webservice based on the input predicate and timespans
         /// </summary>
-        protected async Task<T> RetryWebSericeMethod<T>(TimeSpan interval, TimeSpan overall, Func<Task<T>> webserviceCallback, 
+        protected async Task<T> RetryWebServiceMethod<T>(TimeSpan interval, TimeSpan overall, Func<Task<T>> webserviceCallback, 
                                                         Func<T, Task<bool>> checkSuccessCallback, Action<int> attemptFailedCallback = null)
         {
             T responseExecute                 = default(T);

@@ -8,11 +8,11 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ValueConverters
     {
         protected override string Convert(Tuple<bool, decimal?> value, Type targetType, object parameter, CultureInfo culture)
         {
-            bool singlePumpMpay = value?.Item1 ?? false;
+            bool authorizationAmountRequired = value?.Item1 ?? false;
             decimal? authorizationAmount = value?.Item2;
             string description;
 
-            if (singlePumpMpay)
+            if (authorizationAmountRequired)
             {
                 if (authorizationAmount != null)
                 {

@@ -102,7 +102,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels
 			return registered;
 		}
 
-		protected async Task<PayentTokenResult> GetPayentTokenWithInactiveHandler(IBraintreeService braintreeService, IMPayService mpayService, ITotalWalletService totalWalletService)
+		protected async Task<PaymentTokenResult> GetPaymentTokenWithInactiveHandler(IBraintreeService braintreeService, IMPayService mpayService, ITotalWalletService totalWalletService)
 		{
 			bool success = false;
 			bool forcedLogout = false;
@@ -138,7 +138,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels
 				await ForceLogout<HomeViewModel>(braintreeService, true);
 			}
 
-			PayentTokenResult payentTokenResult = new PayentTokenResult()
+			PaymentTokenResult paymentTokenResult = new PaymentTokenResult()
 			{
 				Success = success,
 				ForcedLogout = forcedLogout,
@@ -147,7 +147,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels
 				MobileAuthSessionID = getPaymentTokenResponse?.MobileAuthSessionID,
 			};
 
-			return payentTokenResult;
+			return paymentTokenResult;
 		}
 
 		protected async Task<bool> IsAthAppInstalled(IAthMovilService athMovilService)
@@ -215,7 +215,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels
 			return metaDataPosition;
 		}
 
-		protected class PayentTokenResult
+		protected class PaymentTokenResult
 		{
 			public bool Success { get; set; }
 			public bool ForcedLogout { get; set; }

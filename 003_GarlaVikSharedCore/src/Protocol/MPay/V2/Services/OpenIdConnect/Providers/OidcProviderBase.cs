@@ -170,9 +170,9 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V2.Services.OpenIdConnect.Providers
 
         public async Task<bool> IsSignedIn()
         {
-            OidcTokenSet OidcTokenSet = await this.OidcTokenService.Get();
+            OidcTokenSet oidcTokenSet = await this.OidcTokenService.Get();
 
-            return OidcTokenSet?.IsValid() == true;
+            return oidcTokenSet?.IsValid() == true;
         }
         public bool IsSignInRequired(System.Exception exception)
         {

@@ -56,7 +56,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Activation
         {
             ViewType = ActivationViewCoordinatorType.Activity;
 
-            bool readyToActivePump = false;
+            bool readyToActivatePump = false;
             if (StateService.TotalAccountType == TotalAccountType.PayPal)
             {
                 IAsyncApiResponse<GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.GetPaymentToken.GetPaymentTokenResponse> responseGetPaymentToken =
@@ -74,7 +74,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Activation
                     IAsyncApiResponse responseBraintreeCustomerDeviceInfo = await _mpayService.BraintreeCustomerDeviceInfo(responseGetPaymentToken.Payload.Token, responseGetPaymentToken.Payload.SessionID, deviceData);
                     if (responseBraintreeCustomerDeviceInfo.Success)
                     {
-                        readyToActivePump = true;
+                        readyToActivatePump = true;
                     }
                     else
                     {
@@ -92,10 +92,10 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Activation
             }
             else
             {
-                readyToActivePump = true;
+                readyToActivatePump = true;
             }
 
-            if (readyToActivePump)
+            if (readyToActivatePump)
             {
                 IAsyncApiResponse<GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.ActivateStorePump.ActivateStorePumpResponse> responseActivateStorePump = await _mpayService.ActivateStorePump(StateService.Token, StateService.StoreID, Convert.ToInt32(StateService.PumpID), StateService.AuthorizationAmount);
                 string? displayMessage = responseActivateStorePump?.Payload?.DisplayMessage;

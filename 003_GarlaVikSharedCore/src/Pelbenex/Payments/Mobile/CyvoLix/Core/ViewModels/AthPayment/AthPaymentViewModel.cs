@@ -91,13 +91,13 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.AthPayment
 
             if (installed)
             {
-                var payentTokenResult = await GetPayentTokenWithInactiveHandler(null, MPayService, TotalWalletService);
-                if (payentTokenResult?.Success ?? false)
+                var paymentTokenResult = await GetPaymentTokenWithInactiveHandler(null, MPayService, TotalWalletService);
+                if (paymentTokenResult?.Success ?? false)
                 {
 
-                    StateService.SessionID = payentTokenResult.SessionID;
-                    StateService.Token = payentTokenResult.Token;
-                    StateService.MobileAuthSessionID = payentTokenResult.MobileAuthSessionID;
+                    StateService.SessionID = paymentTokenResult.SessionID;
+                    StateService.Token = paymentTokenResult.Token;
+                    StateService.MobileAuthSessionID = paymentTokenResult.MobileAuthSessionID;
 
                     decimal purchaseAmount = StateService?.AuthorizationAmount ?? 0.0m;
                     string merchantPublicKey = StateService?.StoreLocation?.PaymentAccountID ?? "";
@@ -134,7 +134,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.AthPayment
                         await UserDialogsService.AlertAsync(String.Format(AppResources.Total_ATHPayment_Alert_PaymentError_Message, String.Format(AppResources.Total_ATHPayment_Alert_PaymentError_Detail_OriginATH, resultAthPurchase?.ErrorMessage ?? AppResources.Total_ATHPayment_Alert_PaymentError_Detail_GeneralError), resultAthPurchase?.ErrorCode ?? -1), AppResources.Total_ATHMovil_Name);
                     }
                 }
-                else if (payentTokenResult?.ForcedLogout ?? false)
+                else if (paymentTokenResult?.ForcedLogout ?? false)
                 {
                     // This will be handled upstream.
                     navigationComplete = true;
@@ -150,18 +150,18 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.AthPayment
 
         private String CreateMetadata1(String? mobileAuthSessionID)
         {
-            String xx = String.Empty;
+            String metadata1 = String.Empty;
             if (mobileAuthSessionID != null)
             {
-                xx = mobileAuthSessionID;
+                metadata1 = mobileAuthSessionID;
             }
-            return xx;
+            return metadata1;
         }
 
         private String CreateMetadata2(String merchantID, String storeID)
         {
-            String xx = merchantID + "," + storeID;
-            return xx;
+            String metadata2 = merchantID + "," + storeID;
+            return metadata2;
         }
 
         public async Task DoneCommandHandler()

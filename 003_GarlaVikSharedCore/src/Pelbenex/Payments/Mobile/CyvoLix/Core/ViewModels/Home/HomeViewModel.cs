@@ -158,7 +158,7 @@ public class HomeViewModel : TotalViewModelBase<HomeViewCoordinatorType>
 
     async Task<List<decimal>> GetAuthorizationAmounts()
     {
-        List<decimal> authoriationAmounts = null;
+        List<decimal> authorizationAmounts = null;
 
         // The service can return an empty list (but should not). If we get the empty
         // list, we will use the default amount list that is hard-coded in the
@@ -167,12 +167,12 @@ public class HomeViewModel : TotalViewModelBase<HomeViewCoordinatorType>
         IAsyncApiResponse<GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.GetAuthAmountList.GetAuthAmountListResponse> result = await MPayService.GetAuthAmountList();
 
         if (result?.Success ?? false) {
-            authoriationAmounts = result?.Payload?.AuthAmounts;
+            authorizationAmounts = result?.Payload?.AuthAmounts;
         }
 
-        authoriationAmounts = authoriationAmounts?.OrderByDescending(d => d).ToList();
+        authorizationAmounts = authorizationAmounts?.OrderByDescending(d => d).ToList();
 
-        return authoriationAmounts;
+        return authorizationAmounts;
     }
 
     async Task<HomeViewStoreLookupResult> FindNearestStoreForBothPaymentMethods(IPosition position, TotalAccountType totalAccountType, double radius = FIND_STORES_RADIUS)

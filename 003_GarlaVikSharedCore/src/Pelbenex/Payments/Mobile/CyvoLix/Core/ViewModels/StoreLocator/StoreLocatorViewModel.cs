@@ -107,7 +107,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.StoreLocator
 
         public async Task GetStores()
         {
-            IAsyncApiResponse<FindStoresResponse> payloadFindStores = null;
+            IAsyncApiResponse<FindStoresResponse> responseFindStores = null;
 
             var result = await LocationAnalysisService.PrecheckLocationServices();
             if (result != PrecheckResult.None)
@@ -140,17 +140,17 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.StoreLocator
                 var currentLocation = metaDataPosition.Position;
                 if (currentLocation != null)
                 {
-                    payloadFindStores = await MPayService.FindStores(
+                    responseFindStores = await MPayService.FindStores(
                         currentLocation.Latitude,
                         currentLocation.Longitude,
                         FIND_STORES_RADIUS, storePaymentFilter);
                 }
             }
 
-            if (payloadFindStores?.Success ?? false)
+            if (responseFindStores?.Success ?? false)
             {
                 ItemData.Clear();
-                var stores = payloadFindStores?.Payload?.Stores;
+                var stores = responseFindStores?.Payload?.Stores;
                 if (stores?.Count > 0)
                     {
                     ItemData.AddRange(stores);
@@ -163,9 +163,9 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.StoreLocator
             }
             else
             {
-                if (!string.IsNullOrEmpty(payloadFindStores?.ErrorMessage))
+                if (!string.IsNullOrEmpty(responseFindStores?.ErrorMessage))
                 {
-                    FailureMessage = $"Error: {payloadFindStores.ErrorMessage}";
+                    FailureMessage = $"Error: {responseFindStores.ErrorMessage}";
                 }
             }
 

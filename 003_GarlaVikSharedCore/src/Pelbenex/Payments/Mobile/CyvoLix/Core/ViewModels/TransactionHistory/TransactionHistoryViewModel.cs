@@ -133,9 +133,9 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.TransactionHistory
                 }
             }
 
-            string emptyv = "";
+            string emailAddress = "";
 
-            var responseGetTransactionReport = await _mpayService.GetTransactionReportEx(StateService.SessionID, StateService.Token, emptyv , 15);
+            var responseGetTransactionReport = await _mpayService.GetTransactionReportEx(StateService.SessionID, StateService.Token, emailAddress , 15);
 
             if (responseGetTransactionReport.Success)
             {
