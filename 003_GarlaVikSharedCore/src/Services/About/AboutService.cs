@@ -82,7 +82,7 @@ namespace GarlaVik.Shared.Core.Services.About
 
         private Task<(string, string)> GenerateAboutDialogText()
         {
-            var buildVariant = ((BuildVariant?)AppConfigurationService?.BuildVariant).GetValueOrDefault(BuildVariant.None);
+            var buildVariant = (AppConfigurationService?.BuildVariant).GetValueOrDefault(BuildVariant.None);
             var isAdvancedEnabled = buildVariant == BuildVariant.Debug || buildVariant == BuildVariant.QA;
 
             var title = "About " + AppInfo.Name;

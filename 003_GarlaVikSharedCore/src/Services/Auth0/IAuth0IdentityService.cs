@@ -1,5 +1,5 @@
-using global::GarlaVik.Shared.Core.Models.Oidc;
-using global::GarlaVik.Shared.Core.Services.Oidc.Tokens;
+using GarlaVik.Shared.Core.Models.Oidc;
+using GarlaVik.Shared.Core.Services.Oidc.Tokens;
 
 namespace GarlaVik.Shared.Core.Services.Auth0
 {

@@ -778,7 +778,7 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V1.Services.MPay
                 service.Username                        = _mpayConfigurationService.GetAuthUserName();
                 service.Password                        = _mpayConfigurationService.GetAuthPassword();
 
-                service.Request                         = (BaseRequest)request;
+                service.Request                         = request;
 
                 var response                            = await service.ExecuteAsync<TResponse>();
 

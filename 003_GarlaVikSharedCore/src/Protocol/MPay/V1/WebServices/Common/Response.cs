@@ -4,7 +4,7 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Common
 {
     public class Response : BaseResponse
     {
-        public GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.Models.Error Error { get; set; }
+        public Error Error { get; set; }
 
         public Response()
             : base()

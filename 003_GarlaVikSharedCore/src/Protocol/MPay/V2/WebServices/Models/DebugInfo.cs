@@ -37,7 +37,7 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V2.WebServices.Models
 					applicationInfo.Version;
 			}
 			User = "";
-			Time = global::System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fff"); //iso 8601 Date time formate
+			Time = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fff"); //iso 8601 Date time formate
 		}
     }
 }

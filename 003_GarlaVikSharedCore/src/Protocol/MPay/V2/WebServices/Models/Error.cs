@@ -82,7 +82,7 @@ namespace GarlaVik.Shared.Core.Protocol.MPay.V2.WebServices.Models
 		public Error()
 			: base()
 		{
-			ID = -1;
+			ID = (int)ErrorIDEnum.Unknown;
 		}
 
 		public bool IsSuccess()

@@ -112,7 +112,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.AthPayment
                         purchaseResponse = JsonConvert.SerializeObject(resultAthPurchase.Payload);
                     }
 
-                    GarlaVik.Shared.Core.Interop.IAsyncApiResponse<GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.ATHSavePaymentResponse.ATHSavePaymentResponseResponse>? resultATHSavePaymentResponse = null;
+                    IAsyncApiResponse<GarlaVik.Shared.Core.Protocol.MPay.V1.WebServices.ATHSavePaymentResponse.ATHSavePaymentResponseResponse>? resultATHSavePaymentResponse = null;
                     if (!String.IsNullOrEmpty(purchaseResponse))
                     {
                         resultATHSavePaymentResponse = await MPayService.ATHSavePaymentResponse(purchaseResponse);

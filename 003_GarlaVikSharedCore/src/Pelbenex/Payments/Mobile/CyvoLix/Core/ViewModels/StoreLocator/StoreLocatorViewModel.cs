@@ -123,7 +123,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.StoreLocator
                 await StartLocationServices(_waitForCurrentLocationInterval);
 
                 var account = await TotalWalletService?.GetAccount();
-                var accountType = (TotalAccountType)(account?.AccountType ?? 0);
+                var accountType = account?.AccountType ?? TotalAccountType.Unknown;
                 var storePaymentFilter = eStorePaymentFilterType.None;
 
                 switch (accountType)
@@ -211,7 +211,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.StoreLocator
             {
                 if (store != null)
                 {
-                    await MapService.ShowLocation((double)store.Latitude, (double)store.Longitude, store.StoreName);
+                    await MapService.ShowLocation(store.Latitude, store.Longitude, store.StoreName);
                 }
                 else
                 {

@@ -71,7 +71,7 @@ namespace Pelbenex.Payments.Mobile.CyvoLix.Core.ViewModels.Verification
 			{
 				StoreDescription = StateService?.StoreLocation?.StoreName;
 				Address1Description = StateService?.StoreLocation?.Street;
-				Address2Description = (string)$"{StateService?.StoreLocation?.City}, {StateService?.StoreLocation?.State}  {StateService?.StoreLocation?.Zip}";
+				Address2Description = $"{StateService?.StoreLocation?.City}, {StateService?.StoreLocation?.State}  {StateService?.StoreLocation?.Zip}";
 				PumpDescription = $"Pump #{StateService?.PumpID} at Store #{StateService?.StoreLocation?.StoreCode}";
 			}
 
