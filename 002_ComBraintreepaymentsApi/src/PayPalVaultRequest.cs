@@ -59,8 +59,8 @@ namespace Com.Braintreepayments.Api
 			if (Handle != IntPtr.Zero)
 				return;
 
-			var __o = JniPeerMembers.InstanceMethods.StartCreateInstance("()V", GetType(), null);
-			SetHandle(__o.Handle, JniHandleOwnership.TransferLocalRef);
+			var __r = JniPeerMembers.InstanceMethods.StartCreateInstance("()V", GetType(), null);
+			SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
 			JniPeerMembers.InstanceMethods.FinishCreateInstance("()V", this, null);
 		}
 
@@ -72,8 +72,8 @@ namespace Com.Braintreepayments.Api
 
 			JniArgumentValue* __args = stackalloc JniArgumentValue[1];
 			__args[0] = new JniArgumentValue(hasUserLocationConsent);
-			var __o = JniPeerMembers.InstanceMethods.StartCreateInstance("(Z)V", GetType(), __args);
-			SetHandle(__o.Handle, JniHandleOwnership.TransferLocalRef);
+			var __r = JniPeerMembers.InstanceMethods.StartCreateInstance("(Z)V", GetType(), __args);
+			SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
 			JniPeerMembers.InstanceMethods.FinishCreateInstance("(Z)V", this, __args);
 		}
 
