@@ -21,9 +21,9 @@ namespace GarlaVik.Shared.Droid.Services.BarcodeScanner
 
             try
             {
-                IMvxAndroidCurrentTopActivity p = Mvx.IoCProvider.Resolve<IMvxAndroidCurrentTopActivity>();
+                IMvxAndroidCurrentTopActivity topActivity = Mvx.IoCProvider.Resolve<IMvxAndroidCurrentTopActivity>();
 
-                MobileBarcodeScanner.Initialize(p.Activity.Application);
+                MobileBarcodeScanner.Initialize(topActivity.Activity.Application);
                 bResult = true;
             }
             catch (Exception e)

@@ -76,7 +76,7 @@ namespace GarlaVik.Shared.Droid.Services.Settings
 
             if (!IsHiddenInitialized())
             {
-                bResult = InitiailizeHiddenSettings(oApplicationContext);
+                bResult = InitializeHiddenSettings(oApplicationContext);
             }
             else
             {
@@ -106,7 +106,7 @@ namespace GarlaVik.Shared.Droid.Services.Settings
             return bResult;
         }
 
-        protected virtual bool InitiailizeHiddenSettings(Context context)
+        protected virtual bool InitializeHiddenSettings(Context context)
         {
             bool bResult = false;
 

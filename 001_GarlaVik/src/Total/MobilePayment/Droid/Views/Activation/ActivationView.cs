@@ -53,7 +53,7 @@ public class ActivationView : TotalViewBase<ActivationViewModel, ActivationViewC
     #region ActionBar
     protected override int ShowActionBarMenu()
 	{
-		int result = 0;
+		int result = MENU_NONE;
 
 		if (ViewCoordinator.CurrentID == ActivationViewCoordinatorType.Activate)
 		{

@@ -71,7 +71,7 @@ namespace Total.MobilePayment.Droid.Views.TransactionResult
 
         protected override int ShowActionBarMenu()
         {
-            int idMenu = 0;
+            int idMenu = MENU_NONE;
             if (ViewCoordinator.CurrentID == TransactionResultViewCoordinatorType.Failure)
             {
                 idMenu = Resource.Menu.transactionresult_actionbar_menu;

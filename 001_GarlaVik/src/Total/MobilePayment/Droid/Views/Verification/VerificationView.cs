@@ -19,7 +19,7 @@ namespace Total.MobilePayment.Droid.Views.Verification
     public class VerificationView : TotalViewBase<VerificationViewModel, NoCoordinatedViewType>, IOnMapReadyCallback
     {
         // main map fragment tag
-        protected const string MapFramentTag = "map_fragment";
+        protected const string MapFragmentTag = "map_fragment";
 
         private GoogleMap _googleMap;
         private Tuple<float, float> _storeLocation = null; // in case the same activity is not recreated alongside the device rotation
@@ -85,7 +85,7 @@ namespace Total.MobilePayment.Droid.Views.Verification
 
             FragmentTransaction fragTx = FragmentManager.BeginTransaction();
             MapFragment mapFragment = MapFragment.NewInstance(mapOptions);
-            fragTx.Add(Resource.Id.conf_map, mapFragment, tag: MapFramentTag);
+            fragTx.Add(Resource.Id.conf_map, mapFragment, tag: MapFragmentTag);
             fragTx.Commit();
             mapFragment.GetMapAsync(this); //callback OnMapReady is called in the mapFrag when the googlemap is preped
         }
@@ -93,7 +93,7 @@ namespace Total.MobilePayment.Droid.Views.Verification
         // location marking on map
         protected void MarkMap(double latitude, double longitude)
         {
-            if (FragmentManager.FindFragmentByTag(MapFramentTag) is MapFragment && _googleMap != null)
+            if (FragmentManager.FindFragmentByTag(MapFragmentTag) is MapFragment && _googleMap != null)
             {
                 MarkerOptions markerOpt1 = new MarkerOptions()
                 .SetPosition(new LatLng(latitude, longitude));

@@ -41,7 +41,7 @@ namespace GarlaVik.Shared.Droid.Braintree.Services.Braintree.Plugins.PaymentMeth
                     if (await IsEnabled(braintreeContext))
                     {
                         venmoClient = new VenmoClient(braintreeContext.BraintreeClient);
-                        VenmoRequest request = new(2)
+                        VenmoRequest request = new(IVenmoPaymentMethodUsage.MultiUse)
                         {
                             ShouldVault = false
                         };
